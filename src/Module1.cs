@@ -37,50 +37,59 @@ internal partial class Module1 {
     /// AllocHGlobal.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void* __onexitbegin_app_domain;
     /// <summary>
     /// One past the last registered callback. It equals the start when nothing is registered.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void* __onexitend_app_domain;
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _getFiberPtrId();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void _amsg_exit(int p0);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void __security_init_cookie();
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void Sleep(uint p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern void ThrowModuleLoadException(string p0, System.Exception p1);
+    public static void ThrowModuleLoadException(string p0, System.Exception p1) {
+        throw new g.ModuleLoadException(p0, p1);
+    }
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern void ThrowModuleLoadException(string p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    public static void ThrowModuleLoadException(string p0) {
+        throw new g.ModuleLoadException(p0, null);
+    }
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void ModuleLoadHook();
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1);
+    /// <summary>
+    /// The primary exception p0 becomes the inner exception and the nested one p1 stays on the
+    /// thrown exception, so neither is lost.
+    /// </summary>
+    public static void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1) {
+        throw new g.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load." + "\n", p0, p1);
+    }
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern void RegisterModuleUninitializer(System.EventHandler p0);
+    public static void RegisterModuleUninitializer(System.EventHandler p0) {
+        System.AppDomain.CurrentDomain.DomainUnload += p0;
+        System.AppDomain.CurrentDomain.ProcessExit += p0;
+    }
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void _cexit();
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void terminate();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool AtomicEquals(QBasicAtomicInt* p0, int p1);
     
     /// <summary>
@@ -88,11 +97,11 @@ internal partial class Module1 {
     /// be detached before it is written.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool AtomicNotEquals(QBasicAtomicInt* p0, int p1);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool AtomicRef(QBasicAtomicInt* p0);
     
     /// <summary>
@@ -101,289 +110,289 @@ internal partial class Module1 {
     /// remain.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool AtomicDeref(QBasicAtomicInt* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* ConstructString(QString* p0, QString* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* ConstructString(QString* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyString(QString* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ListSize(QListData* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void** ListAt(QListData* p0, int p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void** ListBegin(QListData* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void** ListEnd(QListData* p0);
     
     /// <summary>
     /// Frees the map's nodes and header. The int is the payload size that sits in front of each
     /// node, and it must equal the size used when the nodes were created.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void MapContinueFreeData(QMapData* p0, int p1);
     
     /// <summary>
     /// Returns the new node. Its payload occupies the given number of bytes directly before the
     /// returned pointer.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QMapData.Node* MapNodeCreate(QMapData* p0, QMapData.Node** p1, int p2);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QMapData* MapCreateData();
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void qt_assert_x(sbyte* p0, sbyte* p1, sbyte* p2, int p3);
     /// <summary>
     /// Points the list at a fresh private block and returns the old one. The caller still holds a
     /// reference to the old block and must release it.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QListData.Data* ListDetach(QListData* p0);
     
     /// <summary>
     /// Returns the address of the newly added slot, which the caller fills in.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void** ListAppend(QListData* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* AssignString(QString* p0, QString* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void FreeNative(void* p0);
 
     /// <summary>
     /// Native operator new. The callers here test the result for null and store a null slot instead
     /// of constructing into it.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* @new(uint p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void delete(void* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void qFree(void* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* ConstructString(QString* p0, sbyte* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern int rand();
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QChar* ConstructChar(QChar* p0, QLatin1Char p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* StringArg(QString* p0, QString* p1, int p2, int p3, int p4, QChar* p5);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool StringEquals(QString* p0, sbyte* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QColor* ConstructColor(QColor* p0, QString* p1);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool ColorIsValid(QColor* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe float StringToFloat(QString* p0, bool* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QStringList* SplitString(QString* p0, QStringList* p1, QString* p2, QString.SplitBehavior p3, Qt.CaseSensitivity p4);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QChar* ConstructChar(QChar* p0, sbyte p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* RemoveFromString(QString* p0, QChar p1, Qt.CaseSensitivity p2);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe double StringToDouble(QString* p0, bool* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ColorRed(QColor* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ColorGreen(QColor* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ColorBlue(QColor* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void srand(uint p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* StringArg(QString* p0, QString* p1, QString* p2, int p3, QChar* p4);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int StringToInt(QString* p0, bool* p1, int p2);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyNativeObject(cs* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern int _purecall();
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QBasicAtomicInt* AtomicAssign(QBasicAtomicInt* p0, int p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* AppendToString(QString* p0, QString* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* qMalloc(uint p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* qMemSet(void* p0, int p1, uint p2);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* qRealloc(void* p0, uint p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QVectorData* AllocateVectorData(int p0, int p1, int p2, QVectorData* p3);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern int GrowVectorCapacity(int p0, int p1, int p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* StringTrimmed(QString* p0, QString* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* StringFromAscii(QString* p0, sbyte* p1, int p2);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool StringNotEquals(QString* p0, QString* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QBool* StringContains(QString* p0, QBool* p1, QString* p2, Qt.CaseSensitivity p3);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* ReplaceInString(QString* p0, QString* p1, QString* p2, Qt.CaseSensitivity p3);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* RegExpCapture(QRegExp* p0, QString* p1, int p2);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int RegExpIndexIn(QRegExp* p0, QString* p1, int p2, QRegExp.CaretMode p3);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyRegExp(QRegExp* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QRegExp* ConstructRegExp(QRegExp* p0, QString* p1, Qt.CaseSensitivity p2, QRegExp.PatternSyntax p3);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QStringList* SplitString(QString* p0, QStringList* p1, QRegExp* p2, QString.SplitBehavior p3);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* JoinStrings(QString* p0, QStringList* p1, QString* p2);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool StringLessThan(QString* p0, QString* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* AssignString(QString* p0, sbyte* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void ListRemove(QListData* p0, int p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* StringArg(QString* p0, QString* p1, double p2, int p3, sbyte p4, int p5, QChar* p6);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool RegExpExactMatch(QRegExp* p0, QString* p1);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool TypeInfoEquals(type_info* p0, type_info* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* __RTtypeid(void* p0);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool TypeInfoNotEquals(type_info* p0, type_info* p1);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool StringEquals(QString* p0, QString* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern int __CxxQueryExceptionSize();
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxDetectRethrow(void* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe ushort* CharUnicode(QChar* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* AppendToString(QString* p0, QChar p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* RemoveFromString(QString* p0, QRegExp* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* AppendToString(QString* p0, sbyte* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* AppendToString(QString* p0, sbyte p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int StringLength(QString* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QChar* StringAt(QString* p0, QChar* p1, int p2);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool StringIsEmpty(QString* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QChar* CharRefValue(QCharRef* p0, QChar* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QCharRef* StringCharRef(QString* p0, QCharRef* p1, int p2);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QBool* StringContains(QString* p0, QBool* p1, QChar p2, Qt.CaseSensitivity p3);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int StringIndexOf(QString* p0, QString* p1, Qt.CaseSensitivity p2);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* StringToLower(QString* p0, QString* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QBool* StringListContains(QBool* p0, QStringList* p1, QString* p2, Qt.CaseSensitivity p3);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* ConstructString(QString* p0, QChar p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QString* StringSection(QString* p0, QString* p1, QString* p2, int p3, int p4, bf* p5);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ColorHue(QColor* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ColorSaturation(QColor* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ColorValue(QColor* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ColorAlpha(QColor* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe QColor* ColorToHsv(QColor* p0, QColor* p1);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe ushort* StringUtf16(QString* p0);
     
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void OutputDebugStringW(char* p0);
 
     /// <summary>
@@ -1267,15 +1276,15 @@ internal partial class Module1 {
     /// touched here.
     /// </summary>
     internal static unsafe void DestroyListRendererMembers(StructureSynth.Model.Rendering.ListRenderer* a) {
-        vl(((dl*)(((byte*)a) + 4)));
-        vn(((dm*)(((byte*)a) + 8)));
-        vp(((dn*)(((byte*)a) + 12)));
-        vr(((dp*)(((byte*)a) + 16)));
-        vl(((dl*)(((byte*)a) + 20)));
-        vr(((dp*)(((byte*)a) + 24)));
-        vl(((dl*)(((byte*)a) + 28)));
-        vt(((dq*)(((byte*)a) + 32)));
-        vl(((dl*)(((byte*)a) + 36)));
+        ReleaseVectorData(((dl*)(((byte*)a) + 4)));
+        ReleaseVectorData(((dm*)(((byte*)a) + 8)));
+        ReleaseVectorData(((dn*)(((byte*)a) + 12)));
+        ReleaseVectorData(((dp*)(((byte*)a) + 16)));
+        ReleaseVectorData(((dl*)(((byte*)a) + 20)));
+        ReleaseVectorData(((dp*)(((byte*)a) + 24)));
+        ReleaseVectorData(((dl*)(((byte*)a) + 28)));
+        ReleaseVectorData(((dq*)(((byte*)a) + 32)));
+        ReleaseVectorData(((dl*)(((byte*)a) + 36)));
     }
 
     internal static unsafe void ListRendererEnd(StructureSynth.Model.Rendering.ListRenderer* a) {}

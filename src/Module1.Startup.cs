@@ -1,0 +1,241 @@
+// The module's start and unload, as the C++/CLI runtime runs a mixed-mode module: the members that
+// the start-up code in Module1.cs calls.
+internal partial class Module1 {
+    internal enum __enative_startup_state {
+        __uninitialized,
+        __initializing,
+        __initialized
+    }
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static __enative_startup_state __native_startup_state;
+    /// <summary>
+    /// uint.MaxValue: no DllMain call is in progress, as IsSafeForManagedCode reads them.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    /// <summary>
+    /// Counts the loads: LanguageSupportInitialize raises it, Cleanup and DomainUnload give it back.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int fs;
+    /// <summary>
+    /// Per-process initialization is done.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool fp;
+    /// <summary>
+    /// Native initialization is done.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool fr;
+    /// <summary>
+    /// This module's start did the native initialization, so UninitializeDefaultDomain owes _cexit.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool fv;
+    /// <summary>
+    /// Start and end of the module's exit list, and its size in entries, as _initatexit_m sets them.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void* gd;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void* gc;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint gb;
+
+    /// <summary>
+    /// The module's start: the per-domain fields' initializers, then the load, whose message handle
+    /// lives only as long as the load.
+    /// </summary>
+    static unsafe Module1() {
+        ResetInitialized();
+        ResetUninitialized();
+        ResetIsDefaultDomain();
+        ResetPerProcessState();
+        ResetNativeState();
+        ResetPerAppDomainState();
+        ResetVtablesState();
+        g.LanguageSupport languageSupport;
+        CreateLanguageSupport(&languageSupport);
+        try {
+            LanguageSupportInitialize(&languageSupport);
+        } finally {
+            DestroyLanguageSupport(&languageSupport);
+        }
+    }
+
+    /// <summary>
+    /// The initialization that LanguageSupportInitialize runs. Each step first stores its message,
+    /// so that a failure names its step.
+    /// </summary>
+    internal static unsafe void qa(g.LanguageSupport* a) {
+        SetHandleTarget(((ad*)a), "The C++ module failed to load during vtable initialization." + "\n");
+        isDefaultDomain = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
+        // The module has no vtable fix-ups to run.
+        vtablesState = g.Progress.State.Started;
+        vtablesState = g.Progress.State.Finished;
+        if (NeedsInitialization())
+        {
+            InitializeDefaultAppDomain(a);
+        }
+        SetHandleTarget(((ad*)a), "The C++ module failed to load during native initialization." + "\n");
+        if (!IsSafeForManagedCode())
+        {
+            ThrowModuleLoadException(GetHandleTarget(((ad*)a)));
+        }
+        fr = true;
+        if (__native_startup_state == __enative_startup_state.__uninitialized)
+        {
+            nativeState = g.Progress.State.Started;
+            __native_startup_state = __enative_startup_state.__initializing;
+            __native_startup_state = __enative_startup_state.__initialized;
+            fv = true;
+            nativeState = g.Progress.State.Finished;
+        }
+        SetHandleTarget(((ad*)a), "The C++ module failed to load during process initialization." + "\n");
+        if (!fp)
+        {
+            perProcessState = g.Progress.State.Started;
+            _initatexit_m();
+            perProcessState = g.Progress.State.Finished;
+            fp = true;
+        }
+        SetHandleTarget(((ad*)a), "The C++ module failed to load during appdomain initialization." + "\n");
+        perAppDomainState = g.Progress.State.Started;
+        _initatexit_app_domain();
+        // The per-appdomain initializer is called as the runtime calls initializers: by its
+        // metadata token, resolved in this module.
+        System.Int32 token = typeof(Module1).GetMethod("RegisterExitCallback", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).MetadataToken;
+        ((delegate*<void>)ResolveFunctionPointer((delegate*<void*>)token))();
+        perAppDomainState = g.Progress.State.Finished;
+        initialized = 1;
+        InitializeUninitializer(a);
+    }
+
+    /// <summary>
+    /// The module has per-process initialization: its exit list.
+    /// </summary>
+    internal static bool pj() {
+        return true;
+    }
+
+    /// <summary>
+    /// The module has native initialization: its native start-up state.
+    /// </summary>
+    internal static bool pk() {
+        return true;
+    }
+
+    /// <summary>
+    /// Runs in the default domain; this runtime gives the module the one domain, so DoNothing and
+    /// UninitializeDefaultDomain are called there directly.
+    /// </summary>
+    internal static unsafe void pm() {
+        DoNothing(null);
+    }
+
+    internal static unsafe void qd() {
+        if (fp || fr)
+        {
+            UninitializeDefaultDomain(null);
+        }
+    }
+
+    /// <summary>
+    /// Whether the module's lock, rootHandle, exists.
+    /// </summary>
+    internal static unsafe bool qp() {
+        fixed (g.ah* handle = &rootHandle)
+        {
+            return ToGCHandle(handle) != null;
+        }
+    }
+
+    /// <summary>
+    /// Creates the module's lock: a GCHandle to a new object, kept as AllocateHandle keeps one.
+    /// </summary>
+    internal static unsafe void qo() {
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(new System.Object());
+        fixed (g.ah* slot = &rootHandle)
+        {
+            (*(((System.Int32*)(slot)))) = handle.ToInt32();
+        }
+    }
+
+    /// <summary>
+    /// Frees the module's lock and zeroes rootHandle: the exit callback that RegisterExitCallback
+    /// registers.
+    /// </summary>
+    internal static unsafe void qr() {
+        fixed (g.ah* slot = &rootHandle)
+        {
+            FreeHandle(((ad*)slot));
+        }
+    }
+
+    /// <summary>
+    /// Appends f to the app-domain exit list under the module's lock. The block holds
+    /// __exit_list_size_app_domain four-byte entries, as it was allocated; when the next entry
+    /// would pass its end, it is first grown to twice that. Returns -1 when the list was never set
+    /// up.
+    /// </summary>
+    internal static unsafe System.Int32 _atexit_m_appdomain(delegate*<void> f) {
+        if (__onexitbegin_app_domain == null)
+        {
+            return -1;
+        }
+        System.Object moduleLock;
+        fixed (g.ah* handle = &rootHandle)
+        {
+            moduleLock = ((System.Runtime.InteropServices.GCHandle)ToGCHandle(handle)).Target;
+        }
+        System.Threading.Monitor.Enter(moduleLock);
+        try {
+            System.Int64 bytes = 4L * __exit_list_size_app_domain;
+            System.Int64 used = ((byte*)__onexitend_app_domain) - ((byte*)__onexitbegin_app_domain);
+            if (used + sizeof(void*) > bytes)
+            {
+                System.IntPtr block = System.Runtime.InteropServices.Marshal.ReAllocHGlobal((System.IntPtr)__onexitbegin_app_domain, (System.IntPtr)(bytes * 2));
+                __onexitbegin_app_domain = block.ToPointer();
+                __onexitend_app_domain = ((byte*)__onexitbegin_app_domain) + used;
+                __exit_list_size_app_domain = __exit_list_size_app_domain * 2u;
+            }
+            (*(((void**)(__onexitend_app_domain)))) = (void*)f;
+            __onexitend_app_domain = ((byte*)__onexitend_app_domain) + sizeof(void*);
+        } finally {
+            System.Threading.Monitor.Exit(moduleLock);
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// Runs the app-domain exit list from the last registered entry to the first, then frees it.
+    /// </summary>
+    internal static unsafe void _app_exit_callback() {
+        RunExitList(__onexitbegin_app_domain, __onexitend_app_domain);
+        __onexitbegin_app_domain = null;
+        __onexitend_app_domain = null;
+    }
+
+    /// <summary>
+    /// The same for the module's exit list.
+    /// </summary>
+    internal static unsafe void _exit_callback() {
+        RunExitList(gd, gc);
+        gd = null;
+        gc = null;
+    }
+
+    internal static unsafe void RunExitList(void* begin, void* end) {
+        void** entry = (void**)end;
+        while (entry > (void**)begin)
+        {
+            entry = entry - 1;
+            ((delegate*<void>)(*entry))();
+        }
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)begin);
+    }
+}
