@@ -215,27 +215,38 @@ internal partial class Module1 {
     /// Runs the app-domain exit list from the last registered entry to the first, then frees it.
     /// </summary>
     internal static unsafe void _app_exit_callback() {
-        RunExitList(__onexitbegin_app_domain, __onexitend_app_domain);
+        void* begin = __onexitbegin_app_domain;
+        void* end = __onexitend_app_domain;
         __onexitbegin_app_domain = null;
         __onexitend_app_domain = null;
+        RunExitList(begin, end);
     }
 
     /// <summary>
     /// The same for the module's exit list.
     /// </summary>
     internal static unsafe void _exit_callback() {
-        RunExitList(gd, gc);
+        void* begin = gd;
+        void* end = gc;
         gd = null;
         gc = null;
+        RunExitList(begin, end);
     }
 
+    /// <summary>
+    /// The list is taken off its pointers before it runs, so that each entry runs at most once even
+    /// when one of them throws.
+    /// </summary>
     internal static unsafe void RunExitList(void* begin, void* end) {
-        void** entry = (void**)end;
-        while (entry > (void**)begin)
-        {
-            entry = entry - 1;
-            ((delegate*<void>)(*entry))();
+        try {
+            void** entry = (void**)end;
+            while (entry > (void**)begin)
+            {
+                entry = entry - 1;
+                ((delegate*<void>)(*entry))();
+            }
+        } finally {
+            System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)begin);
         }
-        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)begin);
     }
 }
