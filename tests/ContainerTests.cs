@@ -65,6 +65,7 @@ public unsafe class ContainerTests {
         // The two copies of the action share its loop list.
         Assert.Equal(*(int*)Slot(&actions, 0), *(int*)Slot(&other, 0));
         Module1.DestroyActionList(&other);
+        Assert.Equal(1, Count(Slot(&actions, 0)));
         Assert.Equal(1, Size(Slot(&actions, 0)));
         Module1.DestroyActionList(&actions);
 
