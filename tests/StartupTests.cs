@@ -1,9 +1,17 @@
 using Xunit;
 
 /// <summary>
+/// Runs alone: Mono's AppDomain.IsDefaultAppDomain, which each start calls, can fail while another
+/// thread creates or unloads a domain.
+/// </summary>
+[CollectionDefinition("AppDomains", DisableParallelization = true)]
+public class AppDomainsCollection { }
+
+/// <summary>
 /// The module is started in a fresh AppDomain, as the runtime loads it into each domain that
 /// touches it; what happens there is read back through the domain's data.
 /// </summary>
+[Collection("AppDomains")]
 public unsafe class StartupTests {
     public class Recorder : System.MarshalByRefObject {
         public string Unloaded;
