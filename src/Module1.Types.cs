@@ -37,25 +37,25 @@ namespace g {
     }
 }
 
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-    internal struct ad { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
+internal struct ad { }
 
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-    internal struct QBasicAtomicInt { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
+internal struct QBasicAtomicInt { }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
 internal struct QString {
-        internal enum SplitBehavior {
-            KeepEmptyParts,
-            SkipEmptyParts
-        }
-        internal enum SectionFlag {
-            SectionDefault = 0,
-            SectionSkipEmpty = 1,
-            SectionIncludeLeadingSep = 2,
-            SectionIncludeTrailingSep = 4,
-            SectionCaseInsensitiveSeps = 8
-        }
+    internal enum SplitBehavior {
+        KeepEmptyParts,
+        SkipEmptyParts
+    }
+    internal enum SectionFlag {
+        SectionDefault = 0,
+        SectionSkipEmpty = 1,
+        SectionIncludeLeadingSep = 2,
+        SectionIncludeTrailingSep = 4,
+        SectionCaseInsensitiveSeps = 8
+    }
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
@@ -78,19 +78,19 @@ internal struct QColor { }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
 internal struct QRegExp {
-        internal enum CaretMode {
-            CaretAtZero,
-            CaretAtOffset,
-            CaretWontMatch
-        }
-        internal enum PatternSyntax {
-            RegExp,
-            Wildcard,
-            FixedString,
-            RegExp2,
-            WildcardUnix,
-            W3CXmlSchema11
-        }
+    internal enum CaretMode {
+        CaretAtZero,
+        CaretAtOffset,
+        CaretWontMatch
+    }
+    internal enum PatternSyntax {
+        RegExp,
+        Wildcard,
+        FixedString,
+        RegExp2,
+        WildcardUnix,
+        W3CXmlSchema11
+    }
 }
 
 internal static class Qt {
