@@ -363,7 +363,7 @@ internal partial class Module1 {
     /// A QString of the Latin-1 text of s.
     /// </summary>
     internal static unsafe QString* ConstructStringFromManaged(QString* a, System.String s) {
-        System.Byte[] bytes = System.Text.Encoding.GetEncoding(28591).GetBytes(s + "\0");
+        System.Byte[] bytes = System.Text.Encoding.GetEncoding(28591).GetBytes(s);
         fixed (System.Byte* text = bytes)
         {
             return StringFromAscii(a, ((sbyte*)text), s.Length);

@@ -1,5 +1,5 @@
 /* Stand-in for Qt 4's QBasicAtomicInt (an int): ref, deref and the comparisons. */
-#include <stdbool.h>
+#include "native.h"
 
 bool AtomicRef(int *value) { return __atomic_add_fetch(value, 1, __ATOMIC_SEQ_CST) != 0; }
 

@@ -4,11 +4,14 @@
 #ifndef MODULE1_NATIVE_H
 #define MODULE1_NATIVE_H
 
+#include <stdbool.h>
 #include <stdint.h>
 
 void *qMalloc(uint32_t size);
 void *qRealloc(void *block, uint32_t size);
 void qFree(void *block);
+bool AtomicRef(int *value);
+bool AtomicDeref(int *value);
 
 /* A pointer kept in a native structure, and back. */
 #define PTR(value) ((void *)(uintptr_t)(value))

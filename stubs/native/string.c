@@ -17,13 +17,13 @@ typedef struct {
 
 static void release(StringData *d)
 {
-    if (__atomic_sub_fetch(&d->ref, 1, __ATOMIC_SEQ_CST) == 0)
+    if (!AtomicDeref(&d->ref))
         qFree(d);
 }
 
 String *ConstructString(String *string, String *other)
 {
-    __atomic_add_fetch(&DATA(other)->ref, 1, __ATOMIC_SEQ_CST);
+    AtomicRef(&DATA(other)->ref);
     string->d = other->d;
     return string;
 }
@@ -33,8 +33,7 @@ void DestroyString(String *string) { release(DATA(string)); }
 String *AssignString(String *string, String *other)
 {
     StringData *old = DATA(string);
-    __atomic_add_fetch(&DATA(other)->ref, 1, __ATOMIC_SEQ_CST);
-    string->d = other->d;
+    ConstructString(string, other);
     release(old);
     return string;
 }
