@@ -9,8 +9,8 @@ internal partial class Module1 {
     /// Splits the script into symbols, each with its text and position, and an End symbol last.
     /// White space and // and /* */ comments are skipped. A number is an optional '-', digits and an
     /// optional fraction, kept as a double at 8 and an int at 16, with isInteger at 20 when it has
-    /// no '.'. A word is letters, digits and '_'; "rule" is the Rule symbol. A character that begins
-    /// no token raises the parse error.
+    /// no '.' and fits an int. A word is letters, digits and '_'; "rule" is the Rule symbol. A
+    /// character that begins no token raises the parse error.
     /// </summary>
     internal static unsafe StructureSynth.Parser.Tokenizer* ConstructTokenizer(StructureSynth.Parser.Tokenizer* a, QString* input) {
         ConstructList(((QListData*)a));
@@ -68,7 +68,7 @@ internal partial class Module1 {
                 System.Double value = System.Double.Parse(symbolText, System.Globalization.CultureInfo.InvariantCulture);
                 (*(((System.Double*)(((byte*)&symbol) + 8)))) = value;
                 (*(((System.Int32*)(((byte*)&symbol) + 16)))) = (System.Int32)value;
-                (*(((System.Byte*)(((byte*)&symbol) + 20)))) = isInteger ? (System.Byte)1 : (System.Byte)0;
+                (*(((System.Byte*)(((byte*)&symbol) + 20)))) = isInteger && value >= System.Int32.MinValue && value <= System.Int32.MaxValue ? (System.Byte)1 : (System.Byte)0;
             }
             try {
                 AppendSymbol(((er*)a), &symbol);

@@ -65,13 +65,16 @@ public unsafe class ParserTests {
     [Fact]
     public void NumbersAreKeptInBothForms() {
         QString text;
-        Module1.ConstructStringFromManaged(&text, "7 -2.5");
+        Module1.ConstructStringFromManaged(&text, "7 -2.5 3000000000");
         Tokenizer* tokenizer = (Tokenizer*)Module1.@new(8u);
         Module1.ConstructTokenizer(tokenizer, &text);
         byte* seven = (byte*)(uint)At(tokenizer, 0), fraction = (byte*)(uint)At(tokenizer, 1);
         Assert.Equal(new object[] { 1, 7, 7.0, 0, 2 }, new object[] { (int)seven[20], *(int*)(seven + 16), Module1.GetNumerical((Symbol*)seven), *(int*)(seven + 4), *(int*)(fraction + 4) });
         Assert.Equal(new object[] { 0, -2.5, -2 }, new object[] { (int)fraction[20], Module1.GetNumerical((Symbol*)fraction), *(int*)(fraction + 16) });
-        Assert.Equal((int)Symbol.SymbolType.End, *(int*)((uint)At(tokenizer, 2) + 28));
+        // An integer too large for an int is kept as the double alone.
+        byte* large = (byte*)(uint)At(tokenizer, 2);
+        Assert.Equal(new object[] { 0, 3e9 }, new object[] { (int)large[20], Module1.GetNumerical((Symbol*)large) });
+        Assert.Equal((int)Symbol.SymbolType.End, *(int*)((uint)At(tokenizer, 3) + 28));
         Module1.DestroyTokenizer(tokenizer);
         Module1.DestroyString(&text);
     }
