@@ -20,31 +20,31 @@ internal partial class Module1 {
     /// Counts the loads: LanguageSupportInitialize raises it, Cleanup and DomainUnload give it back.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int fs;
+    internal static int loadCount;
     /// <summary>
     /// Per-process initialization is done.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool fp;
+    internal static bool perProcessInitialized;
     /// <summary>
     /// Native initialization is done.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool fr;
+    internal static bool nativeInitialized;
     /// <summary>
     /// This module's start did the native initialization, so UninitializeDefaultDomain owes _cexit.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool fv;
+    internal static bool nativeInitializedFromStart;
     /// <summary>
     /// Start and end of the module's exit list, and its size in entries, as _initatexit_m sets them.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe void* gd;
+    internal static unsafe void* __onexitbegin_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe void* gc;
+    internal static unsafe void* __onexitend_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static uint gb;
+    internal static uint __exit_list_size_m;
 
     /// <summary>
     /// The module's start: the per-domain fields' initializers, then the load, whose message handle
@@ -71,7 +71,7 @@ internal partial class Module1 {
     /// The initialization that LanguageSupportInitialize runs. Each step first stores its message,
     /// so that a failure names its step.
     /// </summary>
-    internal static unsafe void qa(g.LanguageSupport* a) {
+    internal static unsafe void RunLoadSteps(g.LanguageSupport* a) {
         SetHandleTarget(((ad*)a), "The C++ module failed to load during vtable initialization." + "\n");
         isDefaultDomain = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
         // The module has no vtable fix-ups to run.
@@ -86,22 +86,22 @@ internal partial class Module1 {
         {
             ThrowModuleLoadException(GetHandleTarget(((ad*)a)));
         }
-        fr = true;
+        nativeInitialized = true;
         if (__native_startup_state == __enative_startup_state.__uninitialized)
         {
             nativeState = g.Progress.State.Started;
             __native_startup_state = __enative_startup_state.__initializing;
             __native_startup_state = __enative_startup_state.__initialized;
-            fv = true;
+            nativeInitializedFromStart = true;
             nativeState = g.Progress.State.Finished;
         }
         SetHandleTarget(((ad*)a), "The C++ module failed to load during process initialization." + "\n");
-        if (!fp)
+        if (!perProcessInitialized)
         {
             perProcessState = g.Progress.State.Started;
             _initatexit_m();
             perProcessState = g.Progress.State.Finished;
-            fp = true;
+            perProcessInitialized = true;
         }
         SetHandleTarget(((ad*)a), "The C++ module failed to load during appdomain initialization." + "\n");
         perAppDomainState = g.Progress.State.Started;
@@ -118,14 +118,14 @@ internal partial class Module1 {
     /// <summary>
     /// The module has per-process initialization: its exit list.
     /// </summary>
-    internal static bool pj() {
+    internal static bool HasPerProcessInitialization() {
         return true;
     }
 
     /// <summary>
     /// The module has native initialization: its native start-up state.
     /// </summary>
-    internal static bool pk() {
+    internal static bool HasNativeInitialization() {
         return true;
     }
 
@@ -133,12 +133,12 @@ internal partial class Module1 {
     /// Runs in the default domain; this runtime gives the module the one domain, so DoNothing and
     /// UninitializeDefaultDomain are called there directly.
     /// </summary>
-    internal static unsafe void pm() {
+    internal static unsafe void InitializeDefaultDomain() {
         DoNothing(null);
     }
 
-    internal static unsafe void qd() {
-        if (fp || fr)
+    internal static unsafe void UninitializeDefaultDomain() {
+        if (perProcessInitialized || nativeInitialized)
         {
             UninitializeDefaultDomain(null);
         }
@@ -147,7 +147,7 @@ internal partial class Module1 {
     /// <summary>
     /// Whether the module's lock, rootHandle, exists.
     /// </summary>
-    internal static unsafe bool qp() {
+    internal static unsafe bool ModuleLockExists() {
         fixed (g.ah* handle = &rootHandle)
         {
             return ToGCHandle(handle) != null;
@@ -157,7 +157,7 @@ internal partial class Module1 {
     /// <summary>
     /// Creates the module's lock: a GCHandle to a new object, kept as AllocateHandle keeps one.
     /// </summary>
-    internal static unsafe void qo() {
+    internal static unsafe void CreateModuleLock() {
         System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(new System.Object());
         fixed (g.ah* slot = &rootHandle)
         {
@@ -169,7 +169,7 @@ internal partial class Module1 {
     /// Frees the module's lock and zeroes rootHandle: the exit callback that RegisterExitCallback
     /// registers.
     /// </summary>
-    internal static unsafe void qr() {
+    internal static unsafe void FreeModuleLock() {
         fixed (g.ah* slot = &rootHandle)
         {
             FreeHandle(((ad*)slot));
@@ -226,10 +226,10 @@ internal partial class Module1 {
     /// The same for the module's exit list.
     /// </summary>
     internal static unsafe void _exit_callback() {
-        void* begin = gd;
-        void* end = gc;
-        gd = null;
-        gc = null;
+        void* begin = __onexitbegin_m;
+        void* end = __onexitend_m;
+        __onexitbegin_m = null;
+        __onexitend_m = null;
         RunExitList(begin, end);
     }
 

@@ -418,9 +418,10 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsInitialization() {
         bool retval;
-        // && binds tighter than ||, so the __native_startup_state test qualifies only the pk()/fr
-        // pair and not the pj()/fp pair.
-        retval = pj() && !fp || pk() && !fr && (int)__native_startup_state == 0;
+        // && binds tighter than ||, so the __native_startup_state test qualifies only the
+        // HasNativeInitialization()/nativeInitialized pair and not the
+        // HasPerProcessInitialization()/perProcessInitialized pair.
+        retval = HasPerProcessInitialization() && !perProcessInitialized || HasNativeInitialization() && !nativeInitialized && (int)__native_startup_state == 0;
         return retval;
     }
     /// <summary>
@@ -449,11 +450,11 @@ internal partial class Module1 {
         vtablesState = g.Progress.State.NotStarted;
     }
     internal static unsafe void InitializeDefaultAppDomain(g.LanguageSupport* a) {
-        // The message is stored in the handle before the step it names. A failure inside pm() can
-        // then be reported with this text by any handler that reads it back through
-        // GetHandleTarget.
+        // The message is stored in the handle before the step it names. A failure inside
+        // InitializeDefaultDomain() can then be reported with this text by any handler that reads
+        // it back through GetHandleTarget.
         SetHandleTarget(((ad*)a), "The C++ module failed to load while attempting to initialize the default appdomain." + "\n");
-        pm();
+        InitializeDefaultDomain();
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -470,20 +471,20 @@ internal partial class Module1 {
         _app_exit_callback();
     }
     /// <summary>
-    /// Always returns 0. The _cexit block clears fv itself, so a second call skips native exit
-    /// processing until fv is set again. __native_startup_state goes back to __uninitialized at the
-    /// same point.
+    /// Always returns 0. The _cexit block clears nativeInitializedFromStart itself, so a second
+    /// call skips native exit processing until nativeInitializedFromStart is set again.
+    /// __native_startup_state goes back to __uninitialized at the same point.
     /// </summary>
     internal static unsafe int UninitializeDefaultDomain(void* cookie) {
         _exit_callback();
-        fp = false;
-        if (fv)
+        perProcessInitialized = false;
+        if (nativeInitializedFromStart)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            fv = false;
+            nativeInitializedFromStart = false;
         }
-        fr = false;
+        nativeInitialized = false;
         return 0;
     }
 
@@ -499,12 +500,12 @@ internal partial class Module1 {
         if (initialized != 0 && System.Threading.Interlocked.Exchange(ref uninitialized, 1) == 0)
         {
             // The count is decremented before the exit callbacks run. Only the caller whose
-            // decrement reaches 0 goes on to qd().
-            System.Boolean lastUser = System.Threading.Interlocked.Decrement(ref fs) == 0;
+            // decrement reaches 0 goes on to UninitializeDefaultDomain().
+            System.Boolean lastUser = System.Threading.Interlocked.Decrement(ref loadCount) == 0;
             _app_exit_callback();
             if (lastUser)
             {
-                qd();
+                UninitializeDefaultDomain();
             }
         }
     }
@@ -519,12 +520,13 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static unsafe void Cleanup(g.LanguageSupport* a, System.Exception innerException) {
         try {
-            // Same last-user rule as DomainUnload: qd() runs only when this decrement reaches 0.
-            System.Boolean lastUser = System.Threading.Interlocked.Decrement(ref fs) == 0;
+            // Same last-user rule as DomainUnload: UninitializeDefaultDomain() runs only when this
+            // decrement reaches 0.
+            System.Boolean lastUser = System.Threading.Interlocked.Decrement(ref loadCount) == 0;
             UninitializeAppDomain();
             if (lastUser)
             {
-                qd();
+                UninitializeDefaultDomain();
             }
         } catch (System.Exception exception) {
             ThrowNestedModuleLoadException(innerException, exception);
@@ -534,8 +536,8 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Module load entry. fs counts loads that got as far as the increment. Every failure path must
-    /// give that count back exactly once.
+    /// Module load entry. loadCount counts loads that got as far as the increment. Every failure
+    /// path must give that count back exactly once.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
@@ -546,16 +548,16 @@ internal partial class Module1 {
             SetHandleTarget(((ad*)a), "The C++ module failed to load." + "\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             // The increment and the flag sit in the finally block of an empty try, which a thread
-            // abort cannot interrupt partway. countIncremented is therefore true exactly when fs
-            // was raised.
+            // abort cannot interrupt partway. countIncremented is therefore true exactly when
+            // loadCount was raised.
             try {} finally {
-                System.Threading.Interlocked.Increment(ref fs);
+                System.Threading.Interlocked.Increment(ref loadCount);
                 countIncremented = true;
             }
-            qa(a);
+            RunLoadSteps(a);
         } catch (System.Exception exception) {
             // Only roll back a count that was raised. Calling Cleanup without the increment would
-            // leave fs one below its real value.
+            // leave loadCount one below its real value.
             if (countIncremented) {
                 Cleanup(a, exception);
             }
@@ -631,10 +633,10 @@ internal partial class Module1 {
         return (System.String)handle.Target;
     }
     /// <summary>
-    /// Registers qr in the per-domain exit list through _atexit_m_appdomain.
+    /// Registers FreeModuleLock in the per-domain exit list through _atexit_m_appdomain.
     /// </summary>
     internal static unsafe void RegisterExitCallback() {
-        _atexit_m_appdomain(((delegate*<void>)(&qr)));
+        _atexit_m_appdomain(((delegate*<void>)(&FreeModuleLock)));
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -642,11 +644,11 @@ internal partial class Module1 {
     internal static System.Boolean EnsureModuleInitialized() {
         // Initializes only if the first check fails, then checks again. The result therefore
         // reports whether initialization took effect, not whether it was attempted.
-        if (!qp())
+        if (!ModuleLockExists())
         {
-            qo();
+            CreateModuleLock();
         }
-        return qp();
+        return ModuleLockExists();
     }
 
     /// <summary>
@@ -664,9 +666,9 @@ internal partial class Module1 {
             // AllocHGlobal throws OutOfMemoryException on failure instead of returning zero, so no
             // null check follows.
             block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            gd = ((delegate*<void>*)block.ToPointer());
-            gc = gd;
-            gb = 32u;
+            __onexitbegin_m = ((delegate*<void>*)block.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32u;
             retval = 1;
         }
         return retval;

@@ -28,7 +28,7 @@ public unsafe class StartupTests {
 
     static string States() =>
         $"initialized={Module1.initialized} vtables={Module1.vtablesState} native={Module1.nativeState} perProcess={Module1.perProcessState} perAppDomain={Module1.perAppDomainState} " +
-        $"fs={Module1.fs} fp={Module1.fp} fr={Module1.fr} fv={Module1.fv} startup={Module1.__native_startup_state} lock={Module1.qp()} " +
+        $"loadCount={Module1.loadCount} perProcessInitialized={Module1.perProcessInitialized} nativeInitialized={Module1.nativeInitialized} nativeInitializedFromStart={Module1.nativeInitializedFromStart} startup={Module1.__native_startup_state} lock={Module1.ModuleLockExists()} " +
         $"exitEntries={((byte*)Module1.__onexitend_app_domain - (byte*)Module1.__onexitbegin_app_domain) / sizeof(void*)}";
 
     static void StartAndWatchUnload() {
@@ -41,9 +41,9 @@ public unsafe class StartupTests {
     public void StartFinishesEveryStepAndUnloadFreesTheLockAndUninitializes() {
         var recorder = new Recorder();
         System.AppDomain domain = RunInNewDomain(StartAndWatchUnload, recorder);
-        Assert.Equal("initialized=1 vtables=Finished native=Finished perProcess=Finished perAppDomain=Finished fs=1 fp=True fr=True fv=True startup=__initialized lock=True exitEntries=1", domain.GetData("started"));
+        Assert.Equal("initialized=1 vtables=Finished native=Finished perProcess=Finished perAppDomain=Finished loadCount=1 perProcessInitialized=True nativeInitialized=True nativeInitializedFromStart=True startup=__initialized lock=True exitEntries=1", domain.GetData("started"));
         System.AppDomain.Unload(domain);
-        Assert.Equal("initialized=1 vtables=Finished native=Finished perProcess=Finished perAppDomain=Finished fs=0 fp=False fr=False fv=False startup=__uninitialized lock=False exitEntries=0", recorder.Unloaded);
+        Assert.Equal("initialized=1 vtables=Finished native=Finished perProcess=Finished perAppDomain=Finished loadCount=0 perProcessInitialized=False nativeInitialized=False nativeInitializedFromStart=False startup=__uninitialized lock=False exitEntries=0", recorder.Unloaded);
     }
 
     static void ThrowingExitCallback() {
@@ -55,7 +55,7 @@ public unsafe class StartupTests {
     /// </summary>
     static void FailLoad(bool withThrowingExitCallback) {
         var domain = System.AppDomain.CurrentDomain;
-        int loads = Module1.fs;
+        int loads = Module1.loadCount;
         if (withThrowingExitCallback)
         {
             Module1._atexit_m_appdomain(&ThrowingExitCallback);
@@ -73,8 +73,8 @@ public unsafe class StartupTests {
             Module1.DestroyLanguageSupport(&languageSupport);
             Module1.__native_dllmain_reason = uint.MaxValue;
         }
-        domain.SetData("loadsGivenBack", Module1.fs == loads);
-        domain.SetData("lock", Module1.qp());
+        domain.SetData("loadsGivenBack", Module1.loadCount == loads);
+        domain.SetData("lock", Module1.ModuleLockExists());
     }
 
     [Fact]
