@@ -5,7 +5,7 @@ internal partial class Module1 {
     /// The identity transformation: the identity matrix, hue 0, and saturation, value and alpha
     /// factors of 1.
     /// </summary>
-    internal static unsafe StructureSynth.Model.Transformation* zg(StructureSynth.Model.Transformation* a) {
+    internal static unsafe StructureSynth.Model.Transformation* ConstructTransformation(StructureSynth.Model.Transformation* a) {
         System.Int32 index = 0;
         do {
             (*(((System.Single*)(((byte*)a) + index * 4)))) = index % 5 == 0 ? 1f : 0f;
@@ -21,7 +21,7 @@ internal partial class Module1 {
     /// <summary>
     /// State copy: matrix, hsv and alpha as they are, the depth map at 80 shared.
     /// </summary>
-    internal static unsafe StructureSynth.Model.State* xy(StructureSynth.Model.State* a, StructureSynth.Model.State* b) {
+    internal static unsafe StructureSynth.Model.State* ConstructState(StructureSynth.Model.State* a, StructureSynth.Model.State* b) {
         (*a) = (*b);
         System.UInt32 map = ((System.UInt32)((*(((System.Int32*)(((byte*)a) + 80))))));
         if (map != 0u)
@@ -34,14 +34,14 @@ internal partial class Module1 {
     /// <summary>
     /// RuleState destructor: releases its state's depth map.
     /// </summary>
-    internal static unsafe void rd(StructureSynth.Model.RuleState* a) {
+    internal static unsafe void DestroyRuleState(StructureSynth.Model.RuleState* a) {
         ReleaseMap(((bm*)(((byte*)a) + 4 + 80)));
     }
 
     /// <summary>
     /// Action copy: the loop list shared, the called rule's pointer copied.
     /// </summary>
-    internal static unsafe StructureSynth.Model.Action* re(StructureSynth.Model.Action* a, StructureSynth.Model.Action* b) {
+    internal static unsafe StructureSynth.Model.Action* ConstructAction(StructureSynth.Model.Action* a, StructureSynth.Model.Action* b) {
         (*a) = (*b);
         System.UInt32 loops = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (loops != 0u)
@@ -54,7 +54,7 @@ internal partial class Module1 {
     /// <summary>
     /// Symbol copy: the text shared through ConstructString, the other 28 bytes as they are.
     /// </summary>
-    internal static unsafe StructureSynth.Parser.Symbol* yn(StructureSynth.Parser.Symbol* a, StructureSynth.Parser.Symbol* b) {
+    internal static unsafe StructureSynth.Parser.Symbol* ConstructSymbol(StructureSynth.Parser.Symbol* a, StructureSynth.Parser.Symbol* b) {
         (*a) = (*b);
         ConstructString(((QString*)a), ((QString*)b));
         return a;
@@ -64,19 +64,19 @@ internal partial class Module1 {
     /// The node copies of the lists of loops, rule states, actions and symbols: each slot from
     /// `from` to `to` gets a heap copy of the element that the matching slot from src points at.
     /// </summary>
-    internal static unsafe void rs(bj* a, bj.Node* from, bj.Node* to, bj.Node* src) {
+    internal static unsafe void CopyLoopNodes(bj* a, bj.Node* from, bj.Node* to, bj.Node* src) {
         CopyListNodes(from, to, src, 84u, &CopyLoop);
     }
 
-    internal static unsafe void ru(bn* a, bn.Node* from, bn.Node* to, bn.Node* src) {
+    internal static unsafe void CopyRuleStateNodes(bn* a, bn.Node* from, bn.Node* to, bn.Node* src) {
         CopyListNodes(from, to, src, 92u, &CopyRuleState);
     }
 
-    internal static unsafe void ud(bo* a, bo.Node* from, bo.Node* to, bo.Node* src) {
+    internal static unsafe void CopyActionNodes(bo* a, bo.Node* from, bo.Node* to, bo.Node* src) {
         CopyListNodes(from, to, src, 12u, &CopyAction);
     }
 
-    internal static unsafe void ze(er* a, er.Node* from, er.Node* to, er.Node* src) {
+    internal static unsafe void CopySymbolNodes(er* a, er.Node* from, er.Node* to, er.Node* src) {
         CopyListNodes(from, to, src, 32u, &CopySymbol);
     }
 
@@ -85,19 +85,20 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// The rule pointer at 0, then the State from offset 4 through xy, as AppendRuleState copies.
+    /// The rule pointer at 0, then the State from offset 4 through ConstructState, as
+    /// AppendRuleState copies.
     /// </summary>
     internal static unsafe void CopyRuleState(void* a, void* b) {
         (*(((System.Int32*)(a)))) = (*(((System.Int32*)(b))));
-        xy(((StructureSynth.Model.State*)(((byte*)a) + 4)), ((StructureSynth.Model.State*)(((byte*)b) + 4)));
+        ConstructState(((StructureSynth.Model.State*)(((byte*)a) + 4)), ((StructureSynth.Model.State*)(((byte*)b) + 4)));
     }
 
     internal static unsafe void CopyAction(void* a, void* b) {
-        re(((StructureSynth.Model.Action*)a), ((StructureSynth.Model.Action*)b));
+        ConstructAction(((StructureSynth.Model.Action*)a), ((StructureSynth.Model.Action*)b));
     }
 
     internal static unsafe void CopySymbol(void* a, void* b) {
-        yn(((StructureSynth.Parser.Symbol*)a), ((StructureSynth.Parser.Symbol*)b));
+        ConstructSymbol(((StructureSynth.Parser.Symbol*)a), ((StructureSynth.Parser.Symbol*)b));
     }
 
     /// <summary>

@@ -240,7 +240,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void ParseTransformation(StructureSynth.Parser.EisenParser* a, StructureSynth.Model.Transformation* result) {
         Expect(a, StructureSynth.Parser.Symbol.SymbolType.LeftBracket, "'{'");
-        zg(result);
+        ConstructTransformation(result);
         while ((*(((System.Int32*)(((byte*)a) + 28)))) == (System.Int32)StructureSynth.Parser.Symbol.SymbolType.UserString)
         {
             System.String name = ToManagedString(((QString*)a));

@@ -844,14 +844,14 @@ internal partial class Module1 {
         StructureSynth.Model.RuleState* stored;
         bn.Node* node = ((bn.Node*)ListAppend(((QListData*)a)));
         // The 92 bytes must match the size of a RuleState: a four-byte field at offset 0, followed
-        // by the State that xy copies from offset 4.
+        // by the State that ConstructState copies from offset 4.
         copy = ((StructureSynth.Model.RuleState*)@new(92u));
         bool done = false;
         try {
             if (copy != null)
             {
                 (*(((System.Int32*)(copy)))) = (*(((System.Int32*)(t))));
-                xy(((StructureSynth.Model.State*)(((byte*)copy) + 4)), ((StructureSynth.Model.State*)(((byte*)t) + 4)));
+                ConstructState(((StructureSynth.Model.State*)(((byte*)copy) + 4)), ((StructureSynth.Model.State*)(((byte*)t) + 4)));
                 stored = copy;
             }
             else
@@ -900,7 +900,7 @@ internal partial class Module1 {
         QListData.Data* oldData;
         bj.Node* oldBegin = ((bj.Node*)ListBegin(((QListData*)a)));
         oldData = ListDetach(((QListData*)a));
-        rs(a, ((bj.Node*)ListBegin(((QListData*)a))), ((bj.Node*)ListEnd(((QListData*)a))), oldBegin);
+        CopyLoopNodes(a, ((bj.Node*)ListBegin(((QListData*)a))), ((bj.Node*)ListEnd(((QListData*)a))), oldBegin);
         if (!AtomicDeref((QBasicAtomicInt*)oldData))
         {
             FreeLoopListData(a, oldData);
@@ -939,7 +939,7 @@ internal partial class Module1 {
         QListData.Data* oldData;
         bn.Node* oldBegin = ((bn.Node*)ListBegin(((QListData*)a)));
         oldData = ListDetach(((QListData*)a));
-        ru(a, ((bn.Node*)ListBegin(((QListData*)a))), ((bn.Node*)ListEnd(((QListData*)a))), oldBegin);
+        CopyRuleStateNodes(a, ((bn.Node*)ListBegin(((QListData*)a))), ((bn.Node*)ListEnd(((QListData*)a))), oldBegin);
         if (!AtomicDeref((QBasicAtomicInt*)oldData))
         {
             FreeRuleStateListData(a, oldData);
@@ -960,9 +960,9 @@ internal partial class Module1 {
                 state = ((StructureSynth.Model.RuleState*)(*(((System.Int32*)(current)))));
                 if (state != null)
                 {
-                    // rd(state) must run before delete. Swapping them would hand freed memory to
-                    // rd.
-                    rd(state);
+                    // DestroyRuleState(state) must run before delete. Swapping them would hand
+                    // freed memory to DestroyRuleState.
+                    DestroyRuleState(state);
                     delete(((void*)state));
                 }
             } while (current != begin);
@@ -1202,7 +1202,8 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same pattern as AppendRuleState, with a 12-byte Action copy passed to re together with t.
+    /// Same pattern as AppendRuleState, with a 12-byte Action copy passed to ConstructAction
+    /// together with t.
     /// </summary>
     internal static unsafe void AppendAction(bo* a, StructureSynth.Model.Action* t) {
         if (AtomicNotEquals((QBasicAtomicInt*)(*(((System.Int32*)(a)))), 1))
@@ -1217,7 +1218,7 @@ internal partial class Module1 {
         try {
             if (copy != null)
             {
-                stored = re(copy, t);
+                stored = ConstructAction(copy, t);
             }
             else
             {
@@ -1240,7 +1241,7 @@ internal partial class Module1 {
         QListData.Data* oldData;
         bo.Node* oldBegin = ((bo.Node*)ListBegin(((QListData*)a)));
         oldData = ListDetach(((QListData*)a));
-        ud(a, ((bo.Node*)ListBegin(((QListData*)a))), ((bo.Node*)ListEnd(((QListData*)a))), oldBegin);
+        CopyActionNodes(a, ((bo.Node*)ListBegin(((QListData*)a))), ((bo.Node*)ListEnd(((QListData*)a))), oldBegin);
         if (!AtomicDeref((QBasicAtomicInt*)oldData))
         {
             FreeActionListData(a, oldData);
@@ -1692,7 +1693,8 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same pattern as AppendRuleState, with a 32-byte Symbol copy passed to yn together with t.
+    /// Same pattern as AppendRuleState, with a 32-byte Symbol copy passed to ConstructSymbol
+    /// together with t.
     /// </summary>
     internal static unsafe void AppendSymbol(er* a, StructureSynth.Parser.Symbol* t) {
         if (AtomicNotEquals((QBasicAtomicInt*)(*(((System.Int32*)(a)))), 1))
@@ -1707,7 +1709,7 @@ internal partial class Module1 {
         try {
             if (copy != null)
             {
-                stored = yn(copy, t);
+                stored = ConstructSymbol(copy, t);
             }
             else
             {
@@ -1727,7 +1729,7 @@ internal partial class Module1 {
         QListData.Data* oldData;
         er.Node* oldBegin = ((er.Node*)ListBegin(((QListData*)a)));
         oldData = ListDetach(((QListData*)a));
-        ze(a, ((er.Node*)ListBegin(((QListData*)a))), ((er.Node*)ListEnd(((QListData*)a))), oldBegin);
+        CopySymbolNodes(a, ((er.Node*)ListBegin(((QListData*)a))), ((er.Node*)ListEnd(((QListData*)a))), oldBegin);
         if (!AtomicDeref((QBasicAtomicInt*)oldData))
         {
             FreeSymbolListData(a, oldData);
@@ -1773,24 +1775,25 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// zg(a) runs before the store, so the offset written afterwards keeps the given value whatever
-    /// zg sets there. Offsets 48, 52 and 56, used by the X, Y and Z variants, are float indices 12,
-    /// 13 and 14 from the start of a. The double is narrowed to float.
+    /// ConstructTransformation(a) runs before the store, so the offset written afterwards keeps the
+    /// given value whatever ConstructTransformation sets there. Offsets 48, 52 and 56, used by the
+    /// X, Y and Z variants, are float indices 12, 13 and 14 from the start of a. The double is
+    /// narrowed to float.
     /// </summary>
     internal static unsafe StructureSynth.Model.Transformation* CreateTranslateX(StructureSynth.Model.Transformation* a, System.Double offset) {
-        zg(a);
+        ConstructTransformation(a);
         (*(((System.Single*)(((byte*)a) + 48)))) = ((System.Single)offset);
         return a;
     }
 
     internal static unsafe StructureSynth.Model.Transformation* CreateTranslateY(StructureSynth.Model.Transformation* a, System.Double offset) {
-        zg(a);
+        ConstructTransformation(a);
         (*(((System.Single*)(((byte*)a) + 52)))) = ((System.Single)offset);
         return a;
     }
 
     internal static unsafe StructureSynth.Model.Transformation* CreateTranslateZ(StructureSynth.Model.Transformation* a, System.Double offset) {
-        zg(a);
+        ConstructTransformation(a);
         (*(((System.Single*)(((byte*)a) + 56)))) = ((System.Single)offset);
         return a;
     }
@@ -1800,7 +1803,7 @@ internal partial class Module1 {
     /// saturation, 72 value, 76 alpha), so their order does not matter.
     /// </summary>
     internal static unsafe StructureSynth.Model.Transformation* CreateHsv(StructureSynth.Model.Transformation* b, System.Single h, System.Single s, System.Single v, System.Single a) {
-        zg(b);
+        ConstructTransformation(b);
         (*(((System.Single*)(((byte*)b) + 64)))) = h;
         (*(((System.Single*)(((byte*)b) + 76)))) = a;
         (*(((System.Single*)(((byte*)b) + 68)))) = s;

@@ -69,9 +69,10 @@ public unsafe class ContainerTests {
         Assert.Equal(1, Size(Slot(&actions, 0)));
         Module1.DestroyActionList(&actions);
 
-        // Rule states: the copy in the detached list shares the depth map until rd releases it.
+        // Rule states: the copy in the detached list shares the depth map until DestroyRuleState
+        // releases it.
         RuleState state = default;
-        Module1.zg((Transformation*)((byte*)&state + 4));
+        Module1.ConstructTransformation((Transformation*)((byte*)&state + 4));
         *(int*)((byte*)&state + 84) = (int)Module1.MapCreateData();
         byte* map = (byte*)(uint)*(int*)((byte*)&state + 84);
         bn states;
@@ -83,7 +84,7 @@ public unsafe class ContainerTests {
         Assert.Equal(4, *(int*)(map + 52));
         Module1.DestroyRuleStateList(&otherStates);
         Assert.Equal(3, *(int*)(map + 52));
-        Module1.rd((RuleState*)Slot(&states, 0));
+        Module1.DestroyRuleState((RuleState*)Slot(&states, 0));
         Assert.Equal(2, *(int*)(map + 52));
 
         // Symbols.
@@ -239,16 +240,16 @@ public unsafe class ContainerTests {
         Module1.CreateTranslateZ(&tz, 3);
         SyntopiaCore.Math.bg moved = Move(&tz, 1, 1, 1);
         Assert.Equal(new[] { 1f, 1f, 4f }, new[] { ((float*)&moved)[0], ((float*)&moved)[1], ((float*)&moved)[2] });
-        Module1.zg(&txy);
+        Module1.ConstructTransformation(&txy);
         Module1.MultiplyMatrices((SyntopiaCore.Math.ay*)&tx, (SyntopiaCore.Math.ay*)&txy, (SyntopiaCore.Math.ay*)&ty);
-        Module1.zg(&txyz);
+        Module1.ConstructTransformation(&txyz);
         Module1.MultiplyMatrices((SyntopiaCore.Math.ay*)&txy, (SyntopiaCore.Math.ay*)&txyz, (SyntopiaCore.Math.ay*)&tz);
         moved = Move(&txyz, 1, 1, 1);
         Assert.Equal(new[] { 2.5f, -1f, 4f }, new[] { ((float*)&moved)[0], ((float*)&moved)[1], ((float*)&moved)[2] });
 
         Transformation hsv, identity;
         Module1.CreateHsv(&hsv, 30f, 0.5f, 0.75f, 0.25f);
-        Module1.zg(&identity);
+        Module1.ConstructTransformation(&identity);
         for (int i = 0; i < 16; i++) Assert.Equal(((float*)&identity)[i], ((float*)&hsv)[i]);
         Assert.Equal(new[] { 30f, 0.5f, 0.75f, 0.25f }, new[] { ((float*)&hsv)[16], ((float*)&hsv)[17], ((float*)&hsv)[18], ((float*)&hsv)[19] });
         Assert.Equal(new[] { 0f, 1f, 1f, 1f }, new[] { ((float*)&identity)[16], ((float*)&identity)[17], ((float*)&identity)[18], ((float*)&identity)[19] });
