@@ -1,5 +1,5 @@
-// The parser of rule scripts: the Tokenizer and EisenParser constructors, the Tokenizer's next
-// symbol, tk and tv, with the layouts of DESIGN.md. The grammar that tv parses:
+// The parser of rule scripts: the Tokenizer and EisenParser constructors, the Tokenizer's
+// GetNextSymbol, the parser's ReadNextSymbol and ParseScript. The grammar that ParseScript parses:
 //     ruleset    := { rule | action } End
 //     rule       := "rule" NAME [ "maxdepth" INT ] "{" { action } "}"
 //     action     := { INT "*" transforms } [ transforms ] NAME
@@ -138,14 +138,14 @@ internal partial class Module1 {
         (*a) = default;
         ConstructStringFromManaged(((QString*)a), "");
         (*(((System.Int32*)(((byte*)a) + 32)))) = (System.Int32)t;
-        tk(a);
+        ReadNextSymbol(a);
         return a;
     }
 
     /// <summary>
     /// The current symbol becomes the tokenizer's next one.
     /// </summary>
-    internal static unsafe void tk(StructureSynth.Parser.EisenParser* a) {
+    internal static unsafe void ReadNextSymbol(StructureSynth.Parser.EisenParser* a) {
         StructureSynth.Parser.Symbol* next = GetNextSymbol((StructureSynth.Parser.Tokenizer*)(*(((System.Int32*)(((byte*)a) + 32)))));
         AssignString(((QString*)a), ((QString*)next));
         System.Buffer.MemoryCopy(((byte*)next) + 4, ((byte*)a) + 4, 28, 28);
@@ -155,7 +155,7 @@ internal partial class Module1 {
     /// Parses a whole rule set: each rule a CustomRule in the rules at 0, and the actions outside
     /// any rule on the CustomRule with an empty name at 4.
     /// </summary>
-    internal static unsafe StructureSynth.Model.RuleSet* tv(StructureSynth.Parser.EisenParser* a) {
+    internal static unsafe StructureSynth.Model.RuleSet* ParseScript(StructureSynth.Parser.EisenParser* a) {
         StructureSynth.Model.RuleSet* ruleSet = (StructureSynth.Model.RuleSet*)@new(8u);
         ConstructList(((QListData*)ruleSet));
         QString name;
@@ -186,10 +186,10 @@ internal partial class Module1 {
             RaiseParseError(a, "a rule name");
         }
         StructureSynth.Model.CustomRule* rule = CreateCustomRule(((QString*)a));
-        tk(a);
+        ReadNextSymbol(a);
         if ((*(((System.Int32*)(((byte*)a) + 28)))) == (System.Int32)StructureSynth.Parser.Symbol.SymbolType.UserString && ToManagedString(((QString*)a)) == "maxdepth")
         {
-            tk(a);
+            ReadNextSymbol(a);
             SetMaxDepth(((StructureSynth.Model.Rule*)rule), ParseInteger(a));
         }
         Expect(a, StructureSynth.Parser.Symbol.SymbolType.LeftBracket, "'{'");
@@ -227,7 +227,7 @@ internal partial class Module1 {
                 RaiseParseError(a, "a rule name");
             }
             (*(((System.Int32*)(((byte*)&action) + 4)))) = (System.Int32)CreateRule(((QString*)a));
-            tk(a);
+            ReadNextSymbol(a);
             AppendAction(((bo*)(((byte*)owner) + 12)), &action);
         } finally {
             DestroyAction(&action);
@@ -248,13 +248,13 @@ internal partial class Module1 {
             {
                 RaiseParseError(a, "a transformation");
             }
-            tk(a);
+            ReadNextSymbol(a);
             if ((*(((System.Int32*)(((byte*)a) + 28)))) != (System.Int32)StructureSynth.Parser.Symbol.SymbolType.Number)
             {
                 RaiseParseError(a, "a number");
             }
             System.Double value = GetNumerical(((StructureSynth.Parser.Symbol*)a));
-            tk(a);
+            ReadNextSymbol(a);
             StructureSynth.Model.Transformation step;
             if (name == "x")
             {
@@ -340,7 +340,7 @@ internal partial class Module1 {
             RaiseParseError(a, "an integer");
         }
         System.Int32 value = (System.Int32)GetNumerical(((StructureSynth.Parser.Symbol*)a));
-        tk(a);
+        ReadNextSymbol(a);
         return value;
     }
 

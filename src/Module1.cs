@@ -1160,14 +1160,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Compares the int at offset 28 with st. On a match tk(a) runs and true is returned. On a
-    /// mismatch nothing else happens, so the caller can try another type.
+    /// Compares the int at offset 28 with st. On a match ReadNextSymbol(a) runs and true is
+    /// returned. On a mismatch nothing else happens, so the caller can try another type.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe System.Boolean Accept(StructureSynth.Parser.EisenParser* a, StructureSynth.Parser.Symbol.SymbolType st) {
         if ((*(((System.Int32*)(((byte*)a) + 28)))) == (System.Int32)st)
         {
-            tk(a);
+            ReadNextSymbol(a);
             return true;
         }
         return false;
@@ -1185,7 +1185,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe StructureSynth.Model.RuleSet* ParseRuleSet(StructureSynth.Parser.EisenParser* a) {
-        return (tv(a));
+        return (ParseScript(a));
     }
 
     /// <summary>
