@@ -35,7 +35,7 @@ internal partial class Module1 {
     /// RuleState destructor: releases its state's depth map.
     /// </summary>
     internal static unsafe void DestroyRuleState(StructureSynth.Model.RuleState* a) {
-        ReleaseMap(((bm*)(((byte*)a) + 4 + 80)));
+        ReleaseMap(((DepthMap*)(((byte*)a) + 4 + 80)));
     }
 
     /// <summary>
@@ -64,19 +64,19 @@ internal partial class Module1 {
     /// The node copies of the lists of loops, rule states, actions and symbols: each slot from
     /// `from` to `to` gets a heap copy of the element that the matching slot from src points at.
     /// </summary>
-    internal static unsafe void CopyLoopNodes(bj* a, bj.Node* from, bj.Node* to, bj.Node* src) {
+    internal static unsafe void CopyLoopNodes(LoopList* a, LoopList.Node* from, LoopList.Node* to, LoopList.Node* src) {
         CopyListNodes(from, to, src, 84u, &CopyLoop);
     }
 
-    internal static unsafe void CopyRuleStateNodes(bn* a, bn.Node* from, bn.Node* to, bn.Node* src) {
+    internal static unsafe void CopyRuleStateNodes(RuleStateList* a, RuleStateList.Node* from, RuleStateList.Node* to, RuleStateList.Node* src) {
         CopyListNodes(from, to, src, 92u, &CopyRuleState);
     }
 
-    internal static unsafe void CopyActionNodes(bo* a, bo.Node* from, bo.Node* to, bo.Node* src) {
+    internal static unsafe void CopyActionNodes(ActionList* a, ActionList.Node* from, ActionList.Node* to, ActionList.Node* src) {
         CopyListNodes(from, to, src, 12u, &CopyAction);
     }
 
-    internal static unsafe void CopySymbolNodes(er* a, er.Node* from, er.Node* to, er.Node* src) {
+    internal static unsafe void CopySymbolNodes(SymbolList* a, SymbolList.Node* from, SymbolList.Node* to, SymbolList.Node* src) {
         CopyListNodes(from, to, src, 32u, &CopySymbol);
     }
 

@@ -71,7 +71,7 @@ internal partial class Module1 {
                 (*(((System.Byte*)(((byte*)&symbol) + 20)))) = isInteger && value >= System.Int32.MinValue && value <= System.Int32.MaxValue ? (System.Byte)1 : (System.Byte)0;
             }
             try {
-                AppendSymbol(((er*)a), &symbol);
+                AppendSymbol(((SymbolList*)a), &symbol);
             } finally {
                 DestroySymbol(&symbol);
             }
@@ -167,7 +167,7 @@ internal partial class Module1 {
             if (Accept(a, StructureSynth.Parser.Symbol.SymbolType.Rule))
             {
                 StructureSynth.Model.Rule* rule = ParseRule(a);
-                AppendRulePointer(((eo*)ruleSet), &rule);
+                AppendRulePointer(((RuleList*)ruleSet), &rule);
             }
             else
             {
@@ -214,13 +214,13 @@ internal partial class Module1 {
                 (*(((System.Int32*)(&loop)))) = ParseInteger(a);
                 Expect(a, StructureSynth.Parser.Symbol.SymbolType.Multiply, "'*'");
                 ParseTransformation(a, ((StructureSynth.Model.Transformation*)(((byte*)&loop) + 4)));
-                AppendLoop(((bj*)(&action)), &loop);
+                AppendLoop(((LoopList*)(&action)), &loop);
             }
             if ((*(((System.Int32*)(((byte*)a) + 28)))) == (System.Int32)StructureSynth.Parser.Symbol.SymbolType.LeftBracket)
             {
                 (*(((System.Int32*)(&loop)))) = 1;
                 ParseTransformation(a, ((StructureSynth.Model.Transformation*)(((byte*)&loop) + 4)));
-                AppendLoop(((bj*)(&action)), &loop);
+                AppendLoop(((LoopList*)(&action)), &loop);
             }
             if ((*(((System.Int32*)(((byte*)a) + 28)))) != (System.Int32)StructureSynth.Parser.Symbol.SymbolType.UserString)
             {
@@ -228,7 +228,7 @@ internal partial class Module1 {
             }
             (*(((System.Int32*)(((byte*)&action) + 4)))) = (System.Int32)CreateRule(((QString*)a));
             ReadNextSymbol(a);
-            AppendAction(((bo*)(((byte*)owner) + 12)), &action);
+            AppendAction(((ActionList*)(((byte*)owner) + 12)), &action);
         } finally {
             DestroyAction(&action);
         }
@@ -282,9 +282,9 @@ internal partial class Module1 {
     /// multiplied.
     /// </summary>
     internal static unsafe void ComposeTransformations(StructureSynth.Model.Transformation* a, StructureSynth.Model.Transformation* b) {
-        SyntopiaCore.Math.ay product;
-        MultiplyMatrices(((SyntopiaCore.Math.ay*)a), &product, ((SyntopiaCore.Math.ay*)b));
-        (*((SyntopiaCore.Math.ay*)a)) = product;
+        SyntopiaCore.Math.Matrix4 product;
+        MultiplyMatrices(((SyntopiaCore.Math.Matrix4*)a), &product, ((SyntopiaCore.Math.Matrix4*)b));
+        (*((SyntopiaCore.Math.Matrix4*)a)) = product;
         (*(((System.Single*)(((byte*)a) + 64)))) = (*(((System.Single*)(((byte*)a) + 64)))) + (*(((System.Single*)(((byte*)b) + 64))));
         (*(((System.Single*)(((byte*)a) + 68)))) = (*(((System.Single*)(((byte*)a) + 68)))) * (*(((System.Single*)(((byte*)b) + 68))));
         (*(((System.Single*)(((byte*)a) + 72)))) = (*(((System.Single*)(((byte*)a) + 72)))) * (*(((System.Single*)(((byte*)b) + 72))));
@@ -294,12 +294,12 @@ internal partial class Module1 {
     /// <summary>
     /// Same pattern as AppendAction, with an 84-byte TransformationLoop copy.
     /// </summary>
-    internal static unsafe void AppendLoop(bj* a, StructureSynth.Model.TransformationLoop* t) {
+    internal static unsafe void AppendLoop(LoopList* a, StructureSynth.Model.TransformationLoop* t) {
         if (AtomicNotEquals((QBasicAtomicInt*)(*(((System.Int32*)(a)))), 1))
         {
             DetachLoopList(a);
         }
-        bj.Node* node = ((bj.Node*)ListAppend(((QListData*)a)));
+        LoopList.Node* node = ((LoopList.Node*)ListAppend(((QListData*)a)));
         StructureSynth.Model.TransformationLoop* copy = ((StructureSynth.Model.TransformationLoop*)@new(84u));
         if (copy != null)
         {

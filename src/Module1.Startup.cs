@@ -58,7 +58,7 @@ internal partial class Module1 {
         ResetNativeState();
         ResetPerAppDomainState();
         ResetVtablesState();
-        g.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         CreateLanguageSupport(&languageSupport);
         try {
             LanguageSupportInitialize(&languageSupport);
@@ -71,46 +71,46 @@ internal partial class Module1 {
     /// The initialization that LanguageSupportInitialize runs. Each step first stores its message,
     /// so that a failure names its step.
     /// </summary>
-    internal static unsafe void RunLoadSteps(g.LanguageSupport* a) {
-        SetHandleTarget(((ad*)a), "The C++ module failed to load during vtable initialization." + "\n");
+    internal static unsafe void RunLoadSteps(CrtImplementationDetails.LanguageSupport* a) {
+        SetHandleTarget(((StringHandle*)a), "The C++ module failed to load during vtable initialization." + "\n");
         isDefaultDomain = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
         // The module has no vtable fix-ups to run.
-        vtablesState = g.Progress.State.Started;
-        vtablesState = g.Progress.State.Finished;
+        vtablesState = CrtImplementationDetails.Progress.State.Started;
+        vtablesState = CrtImplementationDetails.Progress.State.Finished;
         if (NeedsInitialization())
         {
             InitializeDefaultAppDomain(a);
         }
-        SetHandleTarget(((ad*)a), "The C++ module failed to load during native initialization." + "\n");
+        SetHandleTarget(((StringHandle*)a), "The C++ module failed to load during native initialization." + "\n");
         if (!IsSafeForManagedCode())
         {
-            ThrowModuleLoadException(GetHandleTarget(((ad*)a)));
+            ThrowModuleLoadException(GetHandleTarget(((StringHandle*)a)));
         }
         nativeInitialized = true;
         if (__native_startup_state == __enative_startup_state.__uninitialized)
         {
-            nativeState = g.Progress.State.Started;
+            nativeState = CrtImplementationDetails.Progress.State.Started;
             __native_startup_state = __enative_startup_state.__initializing;
             __native_startup_state = __enative_startup_state.__initialized;
             nativeInitializedFromStart = true;
-            nativeState = g.Progress.State.Finished;
+            nativeState = CrtImplementationDetails.Progress.State.Finished;
         }
-        SetHandleTarget(((ad*)a), "The C++ module failed to load during process initialization." + "\n");
+        SetHandleTarget(((StringHandle*)a), "The C++ module failed to load during process initialization." + "\n");
         if (!perProcessInitialized)
         {
-            perProcessState = g.Progress.State.Started;
+            perProcessState = CrtImplementationDetails.Progress.State.Started;
             _initatexit_m();
-            perProcessState = g.Progress.State.Finished;
+            perProcessState = CrtImplementationDetails.Progress.State.Finished;
             perProcessInitialized = true;
         }
-        SetHandleTarget(((ad*)a), "The C++ module failed to load during appdomain initialization." + "\n");
-        perAppDomainState = g.Progress.State.Started;
+        SetHandleTarget(((StringHandle*)a), "The C++ module failed to load during appdomain initialization." + "\n");
+        perAppDomainState = CrtImplementationDetails.Progress.State.Started;
         _initatexit_app_domain();
         // The per-appdomain initializer is called as the runtime calls initializers: by its
         // metadata token, resolved in this module.
         System.Int32 token = typeof(Module1).GetMethod("RegisterExitCallback", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).MetadataToken;
         ((delegate*<void>)ResolveFunctionPointer((delegate*<void*>)token))();
-        perAppDomainState = g.Progress.State.Finished;
+        perAppDomainState = CrtImplementationDetails.Progress.State.Finished;
         initialized = 1;
         InitializeUninitializer(a);
     }
@@ -148,7 +148,7 @@ internal partial class Module1 {
     /// Whether the module's lock, rootHandle, exists.
     /// </summary>
     internal static unsafe bool ModuleLockExists() {
-        fixed (g.ah* handle = &rootHandle)
+        fixed (CrtImplementationDetails.ObjectHandle* handle = &rootHandle)
         {
             return ToGCHandle(handle) != null;
         }
@@ -159,7 +159,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void CreateModuleLock() {
         System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(new System.Object());
-        fixed (g.ah* slot = &rootHandle)
+        fixed (CrtImplementationDetails.ObjectHandle* slot = &rootHandle)
         {
             (*(((System.Int32*)(slot)))) = handle.ToInt32();
         }
@@ -170,9 +170,9 @@ internal partial class Module1 {
     /// registers.
     /// </summary>
     internal static unsafe void FreeModuleLock() {
-        fixed (g.ah* slot = &rootHandle)
+        fixed (CrtImplementationDetails.ObjectHandle* slot = &rootHandle)
         {
-            FreeHandle(((ad*)slot));
+            FreeHandle(((StringHandle*)slot));
         }
     }
 
@@ -188,7 +188,7 @@ internal partial class Module1 {
             return -1;
         }
         System.Object moduleLock;
-        fixed (g.ah* handle = &rootHandle)
+        fixed (CrtImplementationDetails.ObjectHandle* handle = &rootHandle)
         {
             moduleLock = ((System.Runtime.InteropServices.GCHandle)ToGCHandle(handle)).Target;
         }

@@ -1,8 +1,7 @@
 // Shells of the native types that Module1.cs reaches through pointers, as a C++/CLI compiler emits
 // a native type: only the size is known to managed code, and fields are read and written by offset.
-// The layouts are those of DESIGN.md.
 
-namespace g {
+namespace CrtImplementationDetails {
     internal struct Progress {
         internal enum State {
             NotStarted,
@@ -15,7 +14,7 @@ namespace g {
     /// A GCHandle's Int32 value.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-    internal struct ah { }
+    internal struct ObjectHandle { }
 
     /// <summary>
     /// The handle of the message of the load step being run.
@@ -38,7 +37,7 @@ namespace g {
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct ad { }
+internal struct StringHandle { }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
 internal struct QBasicAtomicInt { }
@@ -116,7 +115,7 @@ internal struct QMapData {
 internal struct QVectorData { }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct bf { }
+internal struct SectionFlags { }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
 internal struct type_info { }
@@ -128,7 +127,7 @@ internal struct _EXCEPTION_POINTERS { }
 internal struct _s__ThrowInfo { }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct cs { }
+internal struct NativeObject { }
 
 /// <summary>
 /// A list of pointers.
@@ -146,7 +145,7 @@ internal struct bl { }
 /// A list of strings.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct bi {
+internal struct StringList {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
     internal struct Node { }
 }
@@ -155,7 +154,7 @@ internal struct bi {
 /// A list of transformation loops.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct bj {
+internal struct LoopList {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
     internal struct Node { }
 }
@@ -164,7 +163,7 @@ internal struct bj {
 /// A list of rule states.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct bn {
+internal struct RuleStateList {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
     internal struct Node { }
 }
@@ -173,7 +172,7 @@ internal struct bn {
 /// A list of actions.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct bo {
+internal struct ActionList {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
     internal struct Node { }
 }
@@ -182,19 +181,19 @@ internal struct bo {
 /// A list of custom rules.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct cc { }
+internal struct CustomRuleList { }
 
 /// <summary>
 /// A list of rules.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct eo { }
+internal struct RuleList { }
 
 /// <summary>
 /// A list of symbols.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct er {
+internal struct SymbolList {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
     internal struct Node { }
 }
@@ -227,7 +226,7 @@ internal struct es { }
 /// A map from string to string.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct ec {
+internal struct StringMap {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     internal struct Node { }
 }
@@ -236,7 +235,7 @@ internal struct ec {
 /// A map from string to Rule*.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct ep {
+internal struct RuleMap {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     internal struct Node { }
 }
@@ -245,7 +244,7 @@ internal struct ep {
 /// A map from Rule* to int: its 8-byte payload needs no cleanup.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct bm { }
+internal struct DepthMap { }
 
 
 namespace SyntopiaCore.Math {
@@ -253,13 +252,13 @@ namespace SyntopiaCore.Math {
     /// A vector: x, y, z.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
-    internal struct bg { }
+    internal struct Vector3 { }
 
     /// <summary>
     /// A 4x4 matrix, column-major: the translation at offsets 48, 52 and 56.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 64)]
-    internal struct ay { }
+    internal struct Matrix4 { }
 }
 
 namespace SyntopiaCore.Extras {
@@ -297,7 +296,7 @@ namespace StructureSynth.Parser {
     }
 
     /// <summary>
-    /// The symbols (er) at 0, the index of the next one at 4.
+    /// The symbols (SymbolList) at 0, the index of the next one at 4.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     internal struct Tokenizer { }
@@ -330,7 +329,7 @@ namespace StructureSynth.Model {
     internal struct TransformationLoop { }
 
     /// <summary>
-    /// The loops (bj) at 0, the called Rule* at 4; 8 is unused.
+    /// The loops (LoopList) at 0, the called Rule* at 4; 8 is unused.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
     internal struct Action { }
@@ -343,27 +342,27 @@ namespace StructureSynth.Model {
     internal struct Rule { }
 
     /// <summary>
-    /// A Rule with its actions (bo) at 12.
+    /// A Rule with its actions (ActionList) at 12.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
     internal struct CustomRule { }
 
     /// <summary>
-    /// A Rule with its rules (cc) at 12.
+    /// A Rule with its rules (CustomRuleList) at 12.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
     internal struct AmbiguousRule { }
 
     /// <summary>
-    /// The rules (eo) at 0, in the script's order; at 4 the CustomRule* that holds the actions
+    /// The rules (RuleList) at 0, in the script's order; at 4 the CustomRule* that holds the actions
     /// written outside any rule, with an empty name.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     internal struct RuleSet { }
 
     /// <summary>
-    /// The matrix at 0, hsv (bg) at 64, alpha at 76, the depth reached per rule (bm) at 80; 84 is
-    /// unused.
+    /// The matrix at 0, hsv (Vector3) at 64, alpha at 76, the depth reached per rule (DepthMap) at
+    /// 80; 84 is unused.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 88)]
     internal struct State { }

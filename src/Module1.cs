@@ -4,20 +4,20 @@ internal partial class Module1 {
     /// address for its lifetime and native code can hold a pointer to it without pinning.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static g.Progress.State vtablesState;
+    internal static CrtImplementationDetails.Progress.State vtablesState;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool isDefaultDomain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static g.Progress.State nativeState;
+    internal static CrtImplementationDetails.Progress.State nativeState;
     /// <summary>
     /// DomainUnload runs its teardown only while this is nonzero.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int initialized;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static g.Progress.State perProcessState;
+    internal static CrtImplementationDetails.Progress.State perProcessState;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static g.Progress.State perAppDomainState;
+    internal static CrtImplementationDetails.Progress.State perAppDomainState;
     /// <summary>
     /// Goes from 0 to 1 through Interlocked.Exchange in DomainUnload, so teardown runs at most once
     /// even if the unload event fires twice. ResetUninitialized is the only shown path back to 0.
@@ -31,7 +31,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static g.ah rootHandle;
+    internal static CrtImplementationDetails.ObjectHandle rootHandle;
     /// <summary>
     /// Start of the app-domain exit callback block that _initatexit_app_domain allocates with
     /// AllocHGlobal.
@@ -57,11 +57,11 @@ internal partial class Module1 {
     public static extern void Sleep(uint p0);
     
     public static void ThrowModuleLoadException(string p0, System.Exception p1) {
-        throw new g.ModuleLoadException(p0, p1);
+        throw new CrtImplementationDetails.ModuleLoadException(p0, p1);
     }
     
     public static void ThrowModuleLoadException(string p0) {
-        throw new g.ModuleLoadException(p0, null);
+        throw new CrtImplementationDetails.ModuleLoadException(p0, null);
     }
     [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void ModuleLoadHook();
@@ -71,7 +71,7 @@ internal partial class Module1 {
     /// thrown exception, so neither is lost.
     /// </summary>
     public static void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1) {
-        throw new g.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load." + "\n", p0, p1);
+        throw new CrtImplementationDetails.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load." + "\n", p0, p1);
     }
     
     public static void RegisterModuleUninitializer(System.EventHandler p0) {
@@ -227,7 +227,7 @@ internal partial class Module1 {
     public static extern unsafe int StringToInt(QString* p0, bool* p1, int p2);
     
     [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DestroyNativeObject(cs* p0);
+    public static extern unsafe void DestroyNativeObject(NativeObject* p0);
     
     [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
@@ -377,7 +377,7 @@ internal partial class Module1 {
     public static extern unsafe QString* ConstructString(QString* p0, QChar p1);
     
     [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe QString* StringSection(QString* p0, QString* p1, QString* p2, int p3, int p4, bf* p5);
+    public static extern unsafe QString* StringSection(QString* p0, QString* p1, QString* p2, int p3, int p4, SectionFlags* p5);
     [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ColorHue(QColor* p0);
     [System.Runtime.InteropServices.DllImport("Module1Native", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
@@ -438,30 +438,30 @@ internal partial class Module1 {
         isDefaultDomain = false;
     }
     internal static void ResetPerProcessState() {
-        perProcessState = g.Progress.State.NotStarted;
+        perProcessState = CrtImplementationDetails.Progress.State.NotStarted;
     }
     internal static void ResetNativeState() {
-        nativeState = g.Progress.State.NotStarted;
+        nativeState = CrtImplementationDetails.Progress.State.NotStarted;
     }
     internal static void ResetPerAppDomainState() {
-        perAppDomainState = g.Progress.State.NotStarted;
+        perAppDomainState = CrtImplementationDetails.Progress.State.NotStarted;
     }
     internal static void ResetVtablesState() {
-        vtablesState = g.Progress.State.NotStarted;
+        vtablesState = CrtImplementationDetails.Progress.State.NotStarted;
     }
-    internal static unsafe void InitializeDefaultAppDomain(g.LanguageSupport* a) {
+    internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* a) {
         // The message is stored in the handle before the step it names. A failure inside
         // InitializeDefaultDomain() can then be reported with this text by any handler that reads
         // it back through GetHandleTarget.
-        SetHandleTarget(((ad*)a), "The C++ module failed to load while attempting to initialize the default appdomain." + "\n");
+        SetHandleTarget(((StringHandle*)a), "The C++ module failed to load while attempting to initialize the default appdomain." + "\n");
         InitializeDefaultDomain();
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe void InitializeUninitializer(g.LanguageSupport* a) {
+    internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* a) {
         // Same pattern: the message names the step that follows, the registration of DomainUnload
         // for the unload events.
-        SetHandleTarget(((ad*)a), "The C++ module failed to load during registration for the unload events." + "\n");
+        SetHandleTarget(((StringHandle*)a), "The C++ module failed to load during registration for the unload events." + "\n");
         RegisterModuleUninitializer(new System.EventHandler(DomainUnload));
     }
     /// <summary>
@@ -518,7 +518,7 @@ internal partial class Module1 {
     /// </summary>
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe void Cleanup(g.LanguageSupport* a, System.Exception innerException) {
+    internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* a, System.Exception innerException) {
         try {
             // Same last-user rule as DomainUnload: UninitializeDefaultDomain() runs only when this
             // decrement reaches 0.
@@ -541,11 +541,11 @@ internal partial class Module1 {
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static unsafe void LanguageSupportInitialize(g.LanguageSupport* a) {
+    internal static unsafe void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* a) {
         System.Boolean countIncremented = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
-            SetHandleTarget(((ad*)a), "The C++ module failed to load." + "\n");
+            SetHandleTarget(((StringHandle*)a), "The C++ module failed to load." + "\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             // The increment and the flag sit in the finally block of an empty try, which a thread
             // abort cannot interrupt partway. countIncremented is therefore true exactly when
@@ -563,28 +563,28 @@ internal partial class Module1 {
             }
             // Reports the message last stored in the handle, which names the step that was running
             // when the load failed.
-            ThrowModuleLoadException(GetHandleTarget(((ad*)a)), exception);
+            ThrowModuleLoadException(GetHandleTarget(((StringHandle*)a)), exception);
         } catch {
             if (countIncremented) {
                 Cleanup(a, null);
             }
-            ThrowModuleLoadException(GetHandleTarget(((ad*)a)), ((System.Exception)null));
+            ThrowModuleLoadException(GetHandleTarget(((StringHandle*)a)), ((System.Exception)null));
         }
     }
     /// <summary>
     /// Allocates the GCHandle whose target holds the current load-step message.
     /// DestroyLanguageSupport frees it.
     /// </summary>
-    internal static unsafe g.LanguageSupport* CreateLanguageSupport(g.LanguageSupport* a) {
-        AllocateHandle(((ad*)a));
+    internal static unsafe CrtImplementationDetails.LanguageSupport* CreateLanguageSupport(CrtImplementationDetails.LanguageSupport* a) {
+        AllocateHandle(((StringHandle*)a));
         return a;
     }
-    internal static unsafe void DestroyLanguageSupport(g.LanguageSupport* a) {
-        FreeHandle(((ad*)a));
+    internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* a) {
+        FreeHandle(((StringHandle*)a));
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe ad* AllocateHandle(ad* a) {
+    internal static unsafe StringHandle* AllocateHandle(StringHandle* a) {
         // The handle starts with a null target and is kept as a 32-bit integer in the first four
         // bytes of a. ToInt32 throws OverflowException for a value outside the Int32 range.
         System.IntPtr handle;
@@ -598,7 +598,7 @@ internal partial class Module1 {
     /// GCHandle throws InvalidOperationException, so a second call fails instead of freeing twice.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe void FreeHandle(ad* a) {
+    internal static unsafe void FreeHandle(StringHandle* a) {
         System.IntPtr pointer;
         System.Runtime.InteropServices.GCHandle handle;
         pointer = new System.IntPtr((*(((System.Int32*)(a)))));
@@ -612,7 +612,7 @@ internal partial class Module1 {
     /// so calls can be chained.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe ad* SetHandleTarget(ad* a, System.String t) {
+    internal static unsafe StringHandle* SetHandleTarget(StringHandle* a, System.String t) {
         System.IntPtr pointer;
         System.Runtime.InteropServices.GCHandle handle;
         pointer = new System.IntPtr((*(((System.Int32*)(a)))));
@@ -625,7 +625,7 @@ internal partial class Module1 {
     /// Returns null until SetHandleTarget has stored a message, because the handle is allocated
     /// with a null target.
     /// </summary>
-    internal static unsafe System.String GetHandleTarget(ad* a) {
+    internal static unsafe System.String GetHandleTarget(StringHandle* a) {
         System.IntPtr pointer;
         System.Runtime.InteropServices.GCHandle handle;
         pointer = new System.IntPtr((*(((System.Int32*)(a)))));
@@ -697,7 +697,7 @@ internal partial class Module1 {
     /// return type is ValueType and not GCHandle.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe System.ValueType ToGCHandle(g.ah* a) {
+    internal static unsafe System.ValueType ToGCHandle(CrtImplementationDetails.ObjectHandle* a) {
         System.UInt32 value;
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u)
@@ -711,11 +711,11 @@ internal partial class Module1 {
 
     /// <summary>
     /// Tokens passed to ResolveFunctionPointer are resolved against the module that defines
-    /// g.ThisModule.
+    /// CrtImplementationDetails.ThisModule.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static System.ModuleHandle CurrentModuleHandle() {
-        return typeof(g.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
@@ -746,7 +746,7 @@ internal partial class Module1 {
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)value))
         {
-            FreeLoopListData(((bj*)a), (QListData.Data*)(*(((System.Int32*)(a)))));
+            FreeLoopListData(((LoopList*)a), (QListData.Data*)(*(((System.Int32*)(a)))));
         }
     }
 
@@ -754,24 +754,24 @@ internal partial class Module1 {
     /// Copy-on-write detach for a list of strings. Order matters: the old begin must be read before
     /// ListDetach, which moves the list to a fresh block and returns the old one.
     /// </summary>
-    internal static unsafe void DetachStringList(bi* a) {
+    internal static unsafe void DetachStringList(StringList* a) {
         void** oldBegin = ListBegin(((QListData*)a));
-        bi.Node* source;
+        StringList.Node* source;
         void* current;
-        bi.Node* end;
-        bi.Node* next;
+        StringList.Node* end;
+        StringList.Node* next;
         QListData.Data* oldData;
         oldData = ListDetach(((QListData*)a));
-        source = ((bi.Node*)oldBegin);
-        end = ((bi.Node*)ListEnd(((QListData*)a)));
-        next = ((bi.Node*)ListBegin(((QListData*)a)));
+        source = ((StringList.Node*)oldBegin);
+        end = ((StringList.Node*)ListEnd(((QListData*)a)));
+        next = ((StringList.Node*)ListBegin(((QListData*)a)));
         if (next != end)
         {
             do {
                 current = next;
                 // Slots are four bytes apart. next is advanced before the body runs, so continue
                 // still moves on to the following slot.
-                next = ((bi.Node*)(((byte*)next) + 4));
+                next = ((StringList.Node*)(((byte*)next) + 4));
                 QString* target = (QString*)current;
                 bool done = false;
                 try {
@@ -783,7 +783,7 @@ internal partial class Module1 {
                     // Each string is copy-constructed into the new block from the matching old
                     // slot. source advances only after a successful copy.
                     ConstructString(((QString*)current), ((QString*)source));
-                    source = ((bi.Node*)(((byte*)source) + 4));
+                    source = ((StringList.Node*)(((byte*)source) + 4));
                     done = true;
                 } finally {
                     if (!done)
@@ -822,7 +822,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same release rule as DestroyAction: loops are freed only with the last reference.
     /// </summary>
-    internal static unsafe void DestroyLoopList(bj* a) {
+    internal static unsafe void DestroyLoopList(LoopList* a) {
         System.UInt32 value;
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)value))
@@ -835,14 +835,14 @@ internal partial class Module1 {
     /// Appends a heap copy of t. A count other than 1 means the list shares its block, so it is
     /// detached first and the append never shows up in another list.
     /// </summary>
-    internal static unsafe void AppendRuleState(bn* a, StructureSynth.Model.RuleState* t) {
+    internal static unsafe void AppendRuleState(RuleStateList* a, StructureSynth.Model.RuleState* t) {
         if (AtomicNotEquals((QBasicAtomicInt*)(*(((System.Int32*)(a)))), 1))
         {
             DetachRuleStateList(a);
         }
         StructureSynth.Model.RuleState* copy;
         StructureSynth.Model.RuleState* stored;
-        bn.Node* node = ((bn.Node*)ListAppend(((QListData*)a)));
+        RuleStateList.Node* node = ((RuleStateList.Node*)ListAppend(((QListData*)a)));
         // The 92 bytes must match the size of a RuleState: a four-byte field at offset 0, followed
         // by the State that ConstructState copies from offset 4.
         copy = ((StructureSynth.Model.RuleState*)@new(92u));
@@ -875,13 +875,13 @@ internal partial class Module1 {
     /// to first. Example: begin 2 and end 5 give current d+40 and begin d+28, so the strings at
     /// d+36, d+32 and d+28 are destroyed in that order.
     /// </summary>
-    internal static unsafe void FreeStringListData(bi* a, QListData.Data* d) {
-        bi.Node* current = (bi.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
-        bi.Node* begin = (bi.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
+    internal static unsafe void FreeStringListData(StringList* a, QListData.Data* d) {
+        StringList.Node* current = (StringList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
+        StringList.Node* begin = (StringList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
         if (begin != current)
         {
             do {
-                current = ((bi.Node*)(((byte*)current) - 4));
+                current = ((StringList.Node*)(((byte*)current) - 4));
                 DestroyString(((QString*)current));
             } while (current != begin);
         }
@@ -896,11 +896,11 @@ internal partial class Module1 {
     /// The old begin is read before ListDetach so the old elements can still be reached after the
     /// list moves to a fresh block. The old block's reference is dropped last.
     /// </summary>
-    internal static unsafe void DetachLoopList(bj* a) {
+    internal static unsafe void DetachLoopList(LoopList* a) {
         QListData.Data* oldData;
-        bj.Node* oldBegin = ((bj.Node*)ListBegin(((QListData*)a)));
+        LoopList.Node* oldBegin = ((LoopList.Node*)ListBegin(((QListData*)a)));
         oldData = ListDetach(((QListData*)a));
-        CopyLoopNodes(a, ((bj.Node*)ListBegin(((QListData*)a))), ((bj.Node*)ListEnd(((QListData*)a))), oldBegin);
+        CopyLoopNodes(a, ((LoopList.Node*)ListBegin(((QListData*)a))), ((LoopList.Node*)ListEnd(((QListData*)a))), oldBegin);
         if (!AtomicDeref((QBasicAtomicInt*)oldData))
         {
             FreeLoopListData(a, oldData);
@@ -911,14 +911,14 @@ internal partial class Module1 {
     /// Same backward slot walk as FreeStringListData. Here each slot holds a pointer to a heap
     /// loop; null slots are skipped and each loop's memory goes back through delete.
     /// </summary>
-    internal static unsafe void FreeLoopListData(bj* a, QListData.Data* d) {
-        bj.Node* current = (bj.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
+    internal static unsafe void FreeLoopListData(LoopList* a, QListData.Data* d) {
+        LoopList.Node* current = (LoopList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
         StructureSynth.Model.TransformationLoop* loop;
-        bj.Node* begin = (bj.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
+        LoopList.Node* begin = (LoopList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
         if (begin != current)
         {
             do {
-                current = ((bj.Node*)(((byte*)current) - 4));
+                current = ((LoopList.Node*)(((byte*)current) - 4));
                 loop = ((StructureSynth.Model.TransformationLoop*)(*(((System.Int32*)(current)))));
                 if (loop != null)
                 {
@@ -935,11 +935,11 @@ internal partial class Module1 {
     /// <summary>
     /// Same detach order as DetachLoopList.
     /// </summary>
-    internal static unsafe void DetachRuleStateList(bn* a) {
+    internal static unsafe void DetachRuleStateList(RuleStateList* a) {
         QListData.Data* oldData;
-        bn.Node* oldBegin = ((bn.Node*)ListBegin(((QListData*)a)));
+        RuleStateList.Node* oldBegin = ((RuleStateList.Node*)ListBegin(((QListData*)a)));
         oldData = ListDetach(((QListData*)a));
-        CopyRuleStateNodes(a, ((bn.Node*)ListBegin(((QListData*)a))), ((bn.Node*)ListEnd(((QListData*)a))), oldBegin);
+        CopyRuleStateNodes(a, ((RuleStateList.Node*)ListBegin(((QListData*)a))), ((RuleStateList.Node*)ListEnd(((QListData*)a))), oldBegin);
         if (!AtomicDeref((QBasicAtomicInt*)oldData))
         {
             FreeRuleStateListData(a, oldData);
@@ -949,14 +949,14 @@ internal partial class Module1 {
     /// <summary>
     /// Same backward slot walk as FreeStringListData, with two steps for each rule state.
     /// </summary>
-    internal static unsafe void FreeRuleStateListData(bn* a, QListData.Data* d) {
-        bn.Node* current = (bn.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
+    internal static unsafe void FreeRuleStateListData(RuleStateList* a, QListData.Data* d) {
+        RuleStateList.Node* current = (RuleStateList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
         StructureSynth.Model.RuleState* state;
-        bn.Node* begin = (bn.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
+        RuleStateList.Node* begin = (RuleStateList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
         if (begin != current)
         {
             do {
-                current = ((bn.Node*)(((byte*)current) - 4));
+                current = ((RuleStateList.Node*)(((byte*)current) - 4));
                 state = ((StructureSynth.Model.RuleState*)(*(((System.Int32*)(current)))));
                 if (state != null)
                 {
@@ -1025,7 +1025,7 @@ internal partial class Module1 {
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)value))
         {
-            FreeStringListData(((bi*)a), (QListData.Data*)(*(((System.Int32*)(a)))));
+            FreeStringListData(((StringList*)a), (QListData.Data*)(*(((System.Int32*)(a)))));
         }
     }
 
@@ -1049,7 +1049,7 @@ internal partial class Module1 {
     /// <summary>
     /// Writes three floats at offsets 0, 4 and 8.
     /// </summary>
-    internal static unsafe SyntopiaCore.Math.bg* ConstructVector3(SyntopiaCore.Math.bg* a, System.Single x, System.Single y, System.Single z) {
+    internal static unsafe SyntopiaCore.Math.Vector3* ConstructVector3(SyntopiaCore.Math.Vector3* a, System.Single x, System.Single y, System.Single z) {
         (*(((System.Single*)(a)))) = x;
         (*(((System.Single*)(((byte*)a) + 4)))) = y;
         (*(((System.Single*)(((byte*)a) + 8)))) = z;
@@ -1059,7 +1059,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same release rule as DestroyAction, applied to rule states.
     /// </summary>
-    internal static unsafe void DestroyRuleStateList(bn* a) {
+    internal static unsafe void DestroyRuleStateList(RuleStateList* a) {
         System.UInt32 value;
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)value))
@@ -1082,7 +1082,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same release rule: actions are freed only with the last reference.
     /// </summary>
-    internal static unsafe void DestroyActionList(bo* a) {
+    internal static unsafe void DestroyActionList(ActionList* a) {
         System.UInt32 value;
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)value))
@@ -1095,14 +1095,14 @@ internal partial class Module1 {
     /// Same backward slot walk as FreeStringListData. Each non-null action goes through
     /// DeleteAction with flag 1, which releases its list reference and its memory.
     /// </summary>
-    internal static unsafe void FreeActionListData(bo* a, QListData.Data* d) {
-        bo.Node* current = (bo.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
+    internal static unsafe void FreeActionListData(ActionList* a, QListData.Data* d) {
+        ActionList.Node* current = (ActionList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
         StructureSynth.Model.Action* action;
-        bo.Node* begin = (bo.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
+        ActionList.Node* begin = (ActionList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
         if (begin != current)
         {
             do {
-                current = ((bo.Node*)(((byte*)current) - 4));
+                current = ((ActionList.Node*)(((byte*)current) - 4));
                 action = ((StructureSynth.Model.Action*)(*(((System.Int32*)(current)))));
                 if (action != null)
                 {
@@ -1126,7 +1126,7 @@ internal partial class Module1 {
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)value))
         {
-            FreeLoopListData(((bj*)a), (QListData.Data*)(*(((System.Int32*)(a)))));
+            FreeLoopListData(((LoopList*)a), (QListData.Data*)(*(((System.Int32*)(a)))));
         }
         if ((b & 1u) != 0u)
         {
@@ -1205,14 +1205,14 @@ internal partial class Module1 {
     /// Same pattern as AppendRuleState, with a 12-byte Action copy passed to ConstructAction
     /// together with t.
     /// </summary>
-    internal static unsafe void AppendAction(bo* a, StructureSynth.Model.Action* t) {
+    internal static unsafe void AppendAction(ActionList* a, StructureSynth.Model.Action* t) {
         if (AtomicNotEquals((QBasicAtomicInt*)(*(((System.Int32*)(a)))), 1))
         {
             DetachActionList(a);
         }
         StructureSynth.Model.Action* copy;
         StructureSynth.Model.Action* stored;
-        bo.Node* node = ((bo.Node*)ListAppend(((QListData*)a)));
+        ActionList.Node* node = ((ActionList.Node*)ListAppend(((QListData*)a)));
         copy = ((StructureSynth.Model.Action*)@new(12u));
         bool done = false;
         try {
@@ -1237,11 +1237,11 @@ internal partial class Module1 {
     /// <summary>
     /// Same detach order as DetachLoopList.
     /// </summary>
-    internal static unsafe void DetachActionList(bo* a) {
+    internal static unsafe void DetachActionList(ActionList* a) {
         QListData.Data* oldData;
-        bo.Node* oldBegin = ((bo.Node*)ListBegin(((QListData*)a)));
+        ActionList.Node* oldBegin = ((ActionList.Node*)ListBegin(((QListData*)a)));
         oldData = ListDetach(((QListData*)a));
-        CopyActionNodes(a, ((bo.Node*)ListBegin(((QListData*)a))), ((bo.Node*)ListEnd(((QListData*)a))), oldBegin);
+        CopyActionNodes(a, ((ActionList.Node*)ListBegin(((QListData*)a))), ((ActionList.Node*)ListEnd(((QListData*)a))), oldBegin);
         if (!AtomicDeref((QBasicAtomicInt*)oldData))
         {
             FreeActionListData(a, oldData);
@@ -1255,13 +1255,13 @@ internal partial class Module1 {
 
     internal static unsafe void RendererEnd(StructureSynth.Model.Rendering.Renderer* a) {}
 
-    internal static unsafe void RendererSetColor(StructureSynth.Model.Rendering.Renderer* a, SyntopiaCore.Math.bg b) {}
+    internal static unsafe void RendererSetColor(StructureSynth.Model.Rendering.Renderer* a, SyntopiaCore.Math.Vector3 b) {}
 
     internal static unsafe void RendererSetAlpha(StructureSynth.Model.Rendering.Renderer* a, System.Double b) {}
 
-    internal static unsafe void RendererSetTransform(StructureSynth.Model.Rendering.Renderer* a, SyntopiaCore.Math.ay b) {}
+    internal static unsafe void RendererSetTransform(StructureSynth.Model.Rendering.Renderer* a, SyntopiaCore.Math.Matrix4 b) {}
 
-    internal static unsafe void RendererSetBackgroundColor(StructureSynth.Model.Rendering.Renderer* a, SyntopiaCore.Math.bg b) {}
+    internal static unsafe void RendererSetBackgroundColor(StructureSynth.Model.Rendering.Renderer* a, SyntopiaCore.Math.Vector3 b) {}
 
     internal static unsafe void RendererCallCommand(StructureSynth.Model.Rendering.Renderer* a, QString* b, QString* c) {}
 
@@ -1272,7 +1272,7 @@ internal partial class Module1 {
         (*(((System.Double*)(((byte*)a) + 64)))) = alpha;
     }
 
-    internal static unsafe void ListRendererDrawDot(StructureSynth.Model.Rendering.ListRenderer* a, SyntopiaCore.Math.bg pos, QString* classID) {}
+    internal static unsafe void ListRendererDrawDot(StructureSynth.Model.Rendering.ListRenderer* a, SyntopiaCore.Math.Vector3 pos, QString* classID) {}
 
     /// <summary>
     /// Releases the nine members at offsets 4 through 36 in ascending order. Offset 0 is not
@@ -1292,9 +1292,9 @@ internal partial class Module1 {
 
     internal static unsafe void ListRendererEnd(StructureSynth.Model.Rendering.ListRenderer* a) {}
 
-    internal static unsafe void ListRendererSetBackgroundColor(StructureSynth.Model.Rendering.ListRenderer* a, SyntopiaCore.Math.bg rgb) {}
+    internal static unsafe void ListRendererSetBackgroundColor(StructureSynth.Model.Rendering.ListRenderer* a, SyntopiaCore.Math.Vector3 rgb) {}
 
-    internal static unsafe void ListRendererDrawGrid(StructureSynth.Model.Rendering.ListRenderer* a, SyntopiaCore.Math.bg startBase, SyntopiaCore.Math.bg startDir1, SyntopiaCore.Math.bg startDir2, SyntopiaCore.Math.bg endBase, SyntopiaCore.Math.bg endDir1, SyntopiaCore.Math.bg endDir2, QString* classID) {}
+    internal static unsafe void ListRendererDrawGrid(StructureSynth.Model.Rendering.ListRenderer* a, SyntopiaCore.Math.Vector3 startBase, SyntopiaCore.Math.Vector3 startDir1, SyntopiaCore.Math.Vector3 startDir2, SyntopiaCore.Math.Vector3 endBase, SyntopiaCore.Math.Vector3 endDir1, SyntopiaCore.Math.Vector3 endDir2, QString* classID) {}
 
     /// <summary>
     /// The dl, dm, dn, dp, dq, dr and es overloads follow the same rule as ReleaseVectorData(di*).
@@ -1358,7 +1358,7 @@ internal partial class Module1 {
     /// the twelve forward links of the Qt 4 QMapData header. That is why 52 is added before the
     /// release.
     /// </summary>
-    internal static unsafe void DestroyStringMap(ec* a) {
+    internal static unsafe void DestroyStringMap(StringMap* a) {
         System.UInt32 value;
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)(value + 52u)))
@@ -1372,7 +1372,7 @@ internal partial class Module1 {
     /// Each payload lies 8 bytes before its node: key string at -8, value string at -4.
     /// MapContinueFreeData then frees the nodes using the same 8-byte payload size.
     /// </summary>
-    internal static unsafe void FreeStringMapData(ec* a, QMapData* d) {
+    internal static unsafe void FreeStringMapData(StringMap* a, QMapData* d) {
         QMapData.Node* next;
         next = ((QMapData.Node*)(*(((System.Int32*)(((byte*)d) + 4)))));
         if ((void*)next != (void*)d)
@@ -1381,8 +1381,8 @@ internal partial class Module1 {
                 QMapData.Node* current;
                 current = next;
                 next = ((QMapData.Node*)(*(((System.Int32*)(((byte*)next) + 4)))));
-                ec.Node* node;
-                node = ((ec.Node*)(((byte*)current) - 8));
+                StringMap.Node* node;
+                node = ((StringMap.Node*)(((byte*)current) - 8));
                 DestroyString(((QString*)node));
                 DestroyString(((QString*)(((byte*)node) + 4)));
             } while ((void*)next != (void*)d);
@@ -1394,11 +1394,11 @@ internal partial class Module1 {
     /// The payload is 8 bytes: the key is constructed at node-8, then the value at node-4. The
     /// returned pointer is the node, not the payload.
     /// </summary>
-    internal static unsafe QMapData.Node* CreateStringMapNode(ec* a, QMapData* d, QMapData.Node** update, QString* key, QString* value) {
-        ec.Node* keySlot;
+    internal static unsafe QMapData.Node* CreateStringMapNode(StringMap* a, QMapData* d, QMapData.Node** update, QString* key, QString* value) {
+        StringMap.Node* keySlot;
         QString* valueSlot;
         QMapData.Node* node = MapNodeCreate(d, update, 8);
-        keySlot = ((ec.Node*)(((byte*)node) - 8));
+        keySlot = ((StringMap.Node*)(((byte*)node) - 8));
         QString* keyString = (QString*)keySlot;
         bool keyDone = false;
         try {
@@ -1439,7 +1439,7 @@ internal partial class Module1 {
     /// before the same component of b is written, so b may share storage with a or rhs. Example:
     /// (3, 5, 1) - (1, 2, 4) = (2, 3, -3).
     /// </summary>
-    internal static unsafe SyntopiaCore.Math.bg* SubtractVectors(SyntopiaCore.Math.bg* a, SyntopiaCore.Math.bg* b, SyntopiaCore.Math.bg* rhs) {
+    internal static unsafe SyntopiaCore.Math.Vector3* SubtractVectors(SyntopiaCore.Math.Vector3* a, SyntopiaCore.Math.Vector3* b, SyntopiaCore.Math.Vector3* rhs) {
         (*(((System.Single*)(b)))) = (System.Single)((System.Double)(*(((System.Single*)(a)))) - (System.Double)(*(((System.Single*)(rhs)))));
         (*(((System.Single*)(((byte*)b) + 4)))) = (System.Single)((System.Double)(*(((System.Single*)(((byte*)a) + 4)))) - (System.Double)(*(((System.Single*)(((byte*)rhs) + 4)))));
         (*(((System.Single*)(((byte*)b) + 8)))) = (System.Single)((System.Double)(*(((System.Single*)(((byte*)a) + 8)))) - (System.Double)(*(((System.Single*)(((byte*)rhs) + 8)))));
@@ -1452,19 +1452,19 @@ internal partial class Module1 {
     /// rhs is read, so b must not share storage with rhs. Example: the identity with index 12 set
     /// to 5 maps (1, 2, 3) to (6, 2, 3).
     /// </summary>
-    internal static unsafe SyntopiaCore.Math.bg* TransformVector(SyntopiaCore.Math.ay* a, SyntopiaCore.Math.bg* b, SyntopiaCore.Math.bg* rhs) {
+    internal static unsafe SyntopiaCore.Math.Vector3* TransformVector(SyntopiaCore.Math.Matrix4* a, SyntopiaCore.Math.Vector3* b, SyntopiaCore.Math.Vector3* rhs) {
         (*(((System.Single*)(b)))) = 0f;
         (*(((System.Single*)(((byte*)b) + 4)))) = 0f;
         (*(((System.Single*)(((byte*)b) + 8)))) = 0f;
         System.Int32 row = 0;
-        SyntopiaCore.Math.ay* column;
+        SyntopiaCore.Math.Matrix4* column;
         System.Single factor, element, offset;
-        SyntopiaCore.Math.bg* rhsZ;
-        SyntopiaCore.Math.bg* rhsY = ((SyntopiaCore.Math.bg*)(((byte*)rhs) + 4));
-        rhsZ = ((SyntopiaCore.Math.bg*)(((byte*)rhs) + 8));
+        SyntopiaCore.Math.Vector3* rhsZ;
+        SyntopiaCore.Math.Vector3* rhsY = ((SyntopiaCore.Math.Vector3*)(((byte*)rhs) + 4));
+        rhsZ = ((SyntopiaCore.Math.Vector3*)(((byte*)rhs) + 8));
         // column starts at float index 8, so the reads at -32, -16, 0 and +16 bytes reach indices
         // r, r+4, r+8 and r+12.
-        column = ((SyntopiaCore.Math.ay*)(((byte*)a) + 32));
+        column = ((SyntopiaCore.Math.Matrix4*)(((byte*)a) + 32));
         do {
             element = (*(((System.Single*)(((byte*)column) - 32))));
             factor = (*(((System.Single*)(rhs))));
@@ -1478,7 +1478,7 @@ internal partial class Module1 {
             offset = (*(((System.Single*)(((byte*)column) + 16))));
             (*(((System.Single*)(((byte*)b) + row * 4)))) = (System.Single)((System.Double)offset + (System.Double)(*(((System.Single*)(((byte*)b) + row * 4)))));
             row = row + 1;
-            column = ((SyntopiaCore.Math.ay*)(((byte*)column) + 4));
+            column = ((SyntopiaCore.Math.Matrix4*)(((byte*)column) + 4));
         } while (row < 3);
         return b;
     }
@@ -1487,7 +1487,7 @@ internal partial class Module1 {
     /// The rule list sits at offset 12 of a. Only the pointer r is appended; nothing is copied.
     /// </summary>
     internal static unsafe void AppendRule(StructureSynth.Model.AmbiguousRule* a, StructureSynth.Model.CustomRule* r) {
-        cc* rules = ((cc*)(((byte*)a) + 12));
+        CustomRuleList* rules = ((CustomRuleList*)(((byte*)a) + 12));
         DetachPointerList(rules);
         (*(((System.Int32*)(ListAppend(((QListData*)rules)))))) = (System.Int32)r;
     }
@@ -1495,7 +1495,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same offset-52 reference count as DestroyStringMap.
     /// </summary>
-    internal static unsafe void DestroyRuleMap(ep* a) {
+    internal static unsafe void DestroyRuleMap(RuleMap* a) {
         System.UInt32 value;
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)(value + 52u)))
@@ -1504,7 +1504,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ReleasePointerList(eo* a) {
+    internal static unsafe void ReleasePointerList(RuleList* a) {
         QListData.Data* data;
         System.UInt32 value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)value))
@@ -1521,7 +1521,7 @@ internal partial class Module1 {
     /// The list is detached first if shared. Duplicates are not checked, so the same rule can be
     /// appended twice.
     /// </summary>
-    internal static unsafe void AppendRulePointer(eo* a, StructureSynth.Model.Rule** t) {
+    internal static unsafe void AppendRulePointer(RuleList* a, StructureSynth.Model.Rule** t) {
         DetachPointerList(a);
         StructureSynth.Model.Rule* rule = ((StructureSynth.Model.Rule*)(*(((System.Int32*)(t)))));
         (*(((System.Int32*)(ListAppend(((QListData*)a)))))) = (System.Int32)rule;
@@ -1533,7 +1533,7 @@ internal partial class Module1 {
     /// re-read on every pass. Example: [r, x, r, r] returns 3 and leaves [x]. An empty list returns
     /// 0, but the detach still happens first.
     /// </summary>
-    internal static unsafe System.Int32 RemoveRulePointer(eo* a, StructureSynth.Model.Rule** t) {
+    internal static unsafe System.Int32 RemoveRulePointer(RuleList* a, StructureSynth.Model.Rule** t) {
         DetachPointerList(a);
         System.Int32 index;
         System.Int32 removed;
@@ -1561,7 +1561,7 @@ internal partial class Module1 {
     /// Same walk as FreeStringMapData, but only the key string at node-8 is destroyed. The rule
     /// pointer at node-4 is left alone.
     /// </summary>
-    internal static unsafe void FreeRuleMapData(ep* a, QMapData* d) {
+    internal static unsafe void FreeRuleMapData(RuleMap* a, QMapData* d) {
         QMapData.Node* next;
         next = ((QMapData.Node*)(*(((System.Int32*)(((byte*)d) + 4)))));
         if ((void*)next != (void*)d)
@@ -1579,7 +1579,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same detach rule as DetachPointerList(bh*).
     /// </summary>
-    internal static unsafe void DetachPointerList(eo* a) {
+    internal static unsafe void DetachPointerList(RuleList* a) {
         if (AtomicNotEquals((QBasicAtomicInt*)(*(((System.Int32*)(a)))), 1))
         {
             ListBegin(((QListData*)a));
@@ -1596,7 +1596,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same detach rule as DetachPointerList(bh*).
     /// </summary>
-    internal static unsafe void DetachPointerList(cc* a) {
+    internal static unsafe void DetachPointerList(CustomRuleList* a) {
         if (AtomicNotEquals((QBasicAtomicInt*)(*(((System.Int32*)(a)))), 1))
         {
             ListBegin(((QListData*)a));
@@ -1614,11 +1614,11 @@ internal partial class Module1 {
     /// Like CreateStringMapNode, except the value is a raw rule pointer copied into node-4 with no
     /// construction.
     /// </summary>
-    internal static unsafe QMapData.Node* CreateRuleMapNode(ep* a, QMapData* d, QMapData.Node** update, QString* key, StructureSynth.Model.Rule** value) {
-        ep.Node* keySlot;
+    internal static unsafe QMapData.Node* CreateRuleMapNode(RuleMap* a, QMapData* d, QMapData.Node** update, QString* key, StructureSynth.Model.Rule** value) {
+        RuleMap.Node* keySlot;
         StructureSynth.Model.Rule** valueSlot;
         QMapData.Node* node = MapNodeCreate(d, update, 8);
-        keySlot = ((ep.Node*)(((byte*)node) - 8));
+        keySlot = ((RuleMap.Node*)(((byte*)node) - 8));
         QString* keyString = (QString*)keySlot;
         bool keyDone = false;
         try {
@@ -1645,7 +1645,7 @@ internal partial class Module1 {
     /// Frees the nodes without destroying any payload, so it fits only 8-byte payloads that need no
     /// cleanup.
     /// </summary>
-    internal static unsafe void ReleaseMap(bm* a) {
+    internal static unsafe void ReleaseMap(DepthMap* a) {
         System.UInt32 value;
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)(value + 52u)))
@@ -1662,14 +1662,14 @@ internal partial class Module1 {
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)value))
         {
-            FreeSymbolListData(((er*)a), (QListData.Data*)(*(((System.Int32*)(a)))));
+            FreeSymbolListData(((SymbolList*)a), (QListData.Data*)(*(((System.Int32*)(a)))));
         }
     }
 
     /// <summary>
     /// Stores the flag enum as a plain int in the first four bytes.
     /// </summary>
-    internal static unsafe bf* ConstructSectionFlags(bf* a, QString.SectionFlag f) {
+    internal static unsafe SectionFlags* ConstructSectionFlags(SectionFlags* a, QString.SectionFlag f) {
         (*(((System.Int32*)(a)))) = ((System.Int32)f);
         return a;
     }
@@ -1683,7 +1683,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void DestroySymbolList(er* a) {
+    internal static unsafe void DestroySymbolList(SymbolList* a) {
         System.UInt32 value;
         value = ((System.UInt32)((*(((System.Int32*)(a))))));
         if (value != 0u && !AtomicDeref((QBasicAtomicInt*)value))
@@ -1696,14 +1696,14 @@ internal partial class Module1 {
     /// Same pattern as AppendRuleState, with a 32-byte Symbol copy passed to ConstructSymbol
     /// together with t.
     /// </summary>
-    internal static unsafe void AppendSymbol(er* a, StructureSynth.Parser.Symbol* t) {
+    internal static unsafe void AppendSymbol(SymbolList* a, StructureSynth.Parser.Symbol* t) {
         if (AtomicNotEquals((QBasicAtomicInt*)(*(((System.Int32*)(a)))), 1))
         {
             DetachSymbolList(a);
         }
         StructureSynth.Parser.Symbol* copy;
         StructureSynth.Parser.Symbol* stored;
-        er.Node* node = ((er.Node*)ListAppend(((QListData*)a)));
+        SymbolList.Node* node = ((SymbolList.Node*)ListAppend(((QListData*)a)));
         copy = ((StructureSynth.Parser.Symbol*)@new(32u));
         bool done = false;
         try {
@@ -1725,11 +1725,11 @@ internal partial class Module1 {
         (*(((System.Int32*)(node)))) = (System.Int32)stored;
     }
 
-    internal static unsafe void DetachSymbolList(er* a) {
+    internal static unsafe void DetachSymbolList(SymbolList* a) {
         QListData.Data* oldData;
-        er.Node* oldBegin = ((er.Node*)ListBegin(((QListData*)a)));
+        SymbolList.Node* oldBegin = ((SymbolList.Node*)ListBegin(((QListData*)a)));
         oldData = ListDetach(((QListData*)a));
-        CopySymbolNodes(a, ((er.Node*)ListBegin(((QListData*)a))), ((er.Node*)ListEnd(((QListData*)a))), oldBegin);
+        CopySymbolNodes(a, ((SymbolList.Node*)ListBegin(((QListData*)a))), ((SymbolList.Node*)ListEnd(((QListData*)a))), oldBegin);
         if (!AtomicDeref((QBasicAtomicInt*)oldData))
         {
             FreeSymbolListData(a, oldData);
@@ -1740,14 +1740,14 @@ internal partial class Module1 {
     /// Same backward slot walk as FreeStringListData. Each symbol goes through DeleteSymbol with
     /// flag 1.
     /// </summary>
-    internal static unsafe void FreeSymbolListData(er* a, QListData.Data* d) {
-        er.Node* current = (er.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
+    internal static unsafe void FreeSymbolListData(SymbolList* a, QListData.Data* d) {
+        SymbolList.Node* current = (SymbolList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 12)))) * 4 + 20);
         StructureSynth.Parser.Symbol* symbol;
-        er.Node* begin = (er.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
+        SymbolList.Node* begin = (SymbolList.Node*)(((byte*)d) + (*(((System.Int32*)(((byte*)d) + 8)))) * 4 + 20);
         if (begin != current)
         {
             do {
-                current = ((er.Node*)(((byte*)current) - 4));
+                current = ((SymbolList.Node*)(((byte*)current) - 4));
                 symbol = ((StructureSynth.Parser.Symbol*)(*(((System.Int32*)(current)))));
                 if (symbol != null)
                 {
@@ -1816,12 +1816,12 @@ internal partial class Module1 {
     /// + 4j]. b is zeroed first and accumulated into, so it must not share storage with a or rhs.
     /// Example: with a the identity, b comes out equal to rhs.
     /// </summary>
-    internal static unsafe SyntopiaCore.Math.ay* MultiplyMatrices(SyntopiaCore.Math.ay* a, SyntopiaCore.Math.ay* b, SyntopiaCore.Math.ay* rhs) {
-        SyntopiaCore.Math.ay* target;
+    internal static unsafe SyntopiaCore.Math.Matrix4* MultiplyMatrices(SyntopiaCore.Math.Matrix4* a, SyntopiaCore.Math.Matrix4* b, SyntopiaCore.Math.Matrix4* rhs) {
+        SyntopiaCore.Math.Matrix4* target;
         System.Single left;
         System.Single right;
-        SyntopiaCore.Math.ay* rightColumn;
-        SyntopiaCore.Math.ay* leftEntry2;
+        SyntopiaCore.Math.Matrix4* rightColumn;
+        SyntopiaCore.Math.Matrix4* leftEntry2;
         System.UInt32 index = 0u;
         do {
             (*(((System.Single*)(((byte*)b) + index * 4u)))) = 0f;
@@ -1829,22 +1829,22 @@ internal partial class Module1 {
         } while (index < 16u);
         System.UInt32 inner;
         System.UInt32 outer;
-        SyntopiaCore.Math.ay* rowStart;
-        SyntopiaCore.Math.ay* leftEntry3;
-        SyntopiaCore.Math.ay* leftEntry1;
-        SyntopiaCore.Math.ay* leftEntry0;
+        SyntopiaCore.Math.Matrix4* rowStart;
+        SyntopiaCore.Math.Matrix4* leftEntry3;
+        SyntopiaCore.Math.Matrix4* leftEntry1;
+        SyntopiaCore.Math.Matrix4* leftEntry0;
         // rhsStart points two floats into rhs, so the reads at -8, -4, 0 and +4 bytes cover one
         // whole column, k = 0..3.
-        SyntopiaCore.Math.ay* rhsStart = ((SyntopiaCore.Math.ay*)(((byte*)rhs) + 8));
+        SyntopiaCore.Math.Matrix4* rhsStart = ((SyntopiaCore.Math.Matrix4*)(((byte*)rhs) + 8));
         rowStart = b;
         // leftEntry2 starts at index 8. Its neighbours at -32, -16 and +16 bytes give indices i,
         // i+4 and i+12 for row i.
-        leftEntry2 = ((SyntopiaCore.Math.ay*)(((byte*)a) + 32));
+        leftEntry2 = ((SyntopiaCore.Math.Matrix4*)(((byte*)a) + 32));
         outer = 4u;
         do {
-            leftEntry0 = ((SyntopiaCore.Math.ay*)(((byte*)leftEntry2) - 32));
-            leftEntry1 = ((SyntopiaCore.Math.ay*)(((byte*)leftEntry2) - 16));
-            leftEntry3 = ((SyntopiaCore.Math.ay*)(((byte*)leftEntry2) + 16));
+            leftEntry0 = ((SyntopiaCore.Math.Matrix4*)(((byte*)leftEntry2) - 32));
+            leftEntry1 = ((SyntopiaCore.Math.Matrix4*)(((byte*)leftEntry2) - 16));
+            leftEntry3 = ((SyntopiaCore.Math.Matrix4*)(((byte*)leftEntry2) + 16));
             target = rowStart;
             rightColumn = rhsStart;
             inner = 4u;
@@ -1861,12 +1861,12 @@ internal partial class Module1 {
                 left = (*(((System.Single*)(leftEntry3))));
                 right = (*(((System.Single*)(((byte*)rightColumn) + 4))));
                 (*(((System.Single*)(target)))) = (System.Single)((System.Double)left * (System.Double)right + (*(((System.Single*)(target)))));
-                rightColumn = ((SyntopiaCore.Math.ay*)(((byte*)rightColumn) + 16));
-                target = ((SyntopiaCore.Math.ay*)(((byte*)target) + 16));
+                rightColumn = ((SyntopiaCore.Math.Matrix4*)(((byte*)rightColumn) + 16));
+                target = ((SyntopiaCore.Math.Matrix4*)(((byte*)target) + 16));
                 inner = inner - 1u;
             } while (inner > 0u);
-            leftEntry2 = ((SyntopiaCore.Math.ay*)(((byte*)leftEntry2) + 4));
-            rowStart = ((SyntopiaCore.Math.ay*)(((byte*)rowStart) + 4));
+            leftEntry2 = ((SyntopiaCore.Math.Matrix4*)(((byte*)leftEntry2) + 4));
+            rowStart = ((SyntopiaCore.Math.Matrix4*)(((byte*)rowStart) + 4));
             outer = outer - 1u;
         } while (outer > 0u);
         return b;
@@ -1878,7 +1878,7 @@ internal partial class Module1 {
     /// each component of a is read before the same one of b is written. Example: (3, 0, 4) has
     /// length 5 and becomes (0.6, 0, 0.8).
     /// </summary>
-    internal static unsafe SyntopiaCore.Math.bg* Normalized(SyntopiaCore.Math.bg* a, SyntopiaCore.Math.bg* b) {
+    internal static unsafe SyntopiaCore.Math.Vector3* Normalized(SyntopiaCore.Math.Vector3* a, SyntopiaCore.Math.Vector3* b) {
         System.Single length;
         System.Double z;
         System.Double x;

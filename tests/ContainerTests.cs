@@ -34,7 +34,7 @@ public unsafe class ContainerTests {
             TransformationLoop loop;
             *(int*)&loop = i + 2;
             Module1.CreateTranslateX((Transformation*)((byte*)&loop + 4), i);
-            Module1.AppendLoop((bj*)&action, &loop);
+            Module1.AppendLoop((LoopList*)&action, &loop);
         }
         QString name = Text(rule);
         *(int*)((byte*)&action + 4) = (int)Module1.CreateRule(&name);
@@ -47,12 +47,12 @@ public unsafe class ContainerTests {
 
     [Fact]
     public void AppendingToASharedListDetachesItAndLeavesTheOtherOwnerAsItWas() {
-        bo actions;
+        ActionList actions;
         Module1.ConstructList((QListData*)&actions);
         Action first = NewAction("a", 1);
         Module1.AppendAction(&actions, &first);
         Module1.DestroyAction(&first);
-        bo other = Share(&actions);
+        ActionList other = Share(&actions);
         Action second = NewAction("b", 0);
         Module1.AppendAction(&actions, &second);
         Module1.DestroyAction(&second);
@@ -75,10 +75,10 @@ public unsafe class ContainerTests {
         Module1.ConstructTransformation((Transformation*)((byte*)&state + 4));
         *(int*)((byte*)&state + 84) = (int)Module1.MapCreateData();
         byte* map = (byte*)(uint)*(int*)((byte*)&state + 84);
-        bn states;
+        RuleStateList states;
         Module1.ConstructList((QListData*)&states);
         Module1.AppendRuleState(&states, &state);
-        bn otherStates = Share(&states);
+        RuleStateList otherStates = Share(&states);
         Module1.AppendRuleState(&states, &state);
         Assert.Equal(new[] { 2, 1 }, new[] { Size(&states), Size(&otherStates) });
         Assert.Equal(4, *(int*)(map + 52));
@@ -91,9 +91,9 @@ public unsafe class ContainerTests {
         QString script = Text("a b");
         Tokenizer* tokenizer = (Tokenizer*)Module1.@new(8u);
         Module1.ConstructTokenizer(tokenizer, &script);
-        er symbols = Share((er*)tokenizer);
+        SymbolList symbols = Share((SymbolList*)tokenizer);
         Symbol symbol = *(Symbol*)Slot(tokenizer, 1);
-        Module1.AppendSymbol((er*)tokenizer, &symbol);
+        Module1.AppendSymbol((SymbolList*)tokenizer, &symbol);
         Assert.Equal(new[] { 4, 3 }, new[] { Size(tokenizer), Size(&symbols) });
         Assert.Equal("b", Module1.ToManagedString((QString*)Slot(tokenizer, 3)));
         Module1.DestroySymbolList(&symbols);
@@ -111,7 +111,7 @@ public unsafe class ContainerTests {
             *(QString*)Module1.ListAppend((QListData*)&strings) = Text(s);
         }
         QStringList otherStrings = Share(&strings);
-        Module1.DetachStringList((bi*)&strings);
+        Module1.DetachStringList((StringList*)&strings);
         Assert.Equal(1, Count(&strings));
         Module1.DestroyStringList(&otherStrings);
         // Each string is held by the detached list alone now.
@@ -121,8 +121,8 @@ public unsafe class ContainerTests {
         Module1.DestroyStringList(&strings);
 
         Action action = NewAction("r", 2);
-        bj loops = *(bj*)&action;
-        bj otherLoops = Share(&loops);
+        LoopList loops = *(LoopList*)&action;
+        LoopList otherLoops = Share(&loops);
         Module1.DetachLoopList(&loops);
         Assert.NotEqual((int)Slot(&loops, 1), (int)Slot(&otherLoops, 1));
         Module1.DestroyLoopList(&otherLoops);
@@ -136,7 +136,7 @@ public unsafe class ContainerTests {
         Module1.DestroyString(&script);
         Tokenizer* other = (Tokenizer*)Module1.@new(8u);
         *other = Share(tokenizer);
-        Module1.DetachSymbolList((er*)tokenizer);
+        Module1.DetachSymbolList((SymbolList*)tokenizer);
         Assert.NotEqual((int)Slot(tokenizer, 0), (int)Slot(other, 0));
         Module1.DestroyTokenizer(other);
         Assert.Equal(1, Count(Slot(tokenizer, 0)));
@@ -152,14 +152,14 @@ public unsafe class ContainerTests {
         Rule* r = Module1.CreateRule(&name);
         Rule* x = Module1.CreateRule(&name);
         Module1.DestroyString(&name);
-        eo rules;
+        RuleList rules;
         Module1.ConstructList((QListData*)&rules);
         foreach (Rule* rule in new[] { (System.IntPtr)r, (System.IntPtr)x, (System.IntPtr)r, (System.IntPtr)r })
         {
             Rule* pointer = rule;
             Module1.AppendRulePointer(&rules, &pointer);
         }
-        eo other = Share(&rules);
+        RuleList other = Share(&rules);
         Assert.Equal(3, Module1.RemoveRulePointer(&rules, &r));
         Assert.Equal(1, Size(&rules));
         Assert.Equal((int)x, (int)Slot(&rules, 0));
@@ -178,7 +178,7 @@ public unsafe class ContainerTests {
 
     [Fact]
     public void MapNodesHoldTheirKeysAndValuesUntilTheLastOwnerFreesThem() {
-        ec strings;
+        StringMap strings;
         QMapData* d = Module1.MapCreateData();
         *(int*)&strings = (int)d;
         int* update = stackalloc int[12];
@@ -187,7 +187,7 @@ public unsafe class ContainerTests {
         QMapData.Node* node = Module1.CreateStringMapNode(&strings, d, (QMapData.Node**)update, &key, &value);
         update[0] = (int)node;
         Module1.CreateStringMapNode(&strings, d, (QMapData.Node**)update, &key2, &value2);
-        ec other = strings;
+        StringMap other = strings;
         Module1.AtomicRef((QBasicAtomicInt*)((byte*)d + 52));
         Module1.DestroyStringMap(&other);
         // Still owned by strings: the walk from the header finds both nodes in order.
@@ -201,7 +201,7 @@ public unsafe class ContainerTests {
         // The map held its own references: the strings outlive it.
         Assert.Equal("k2", Module1.ToManagedString(&key2));
 
-        ep rules;
+        RuleMap rules;
         d = Module1.MapCreateData();
         *(int*)&rules = (int)d;
         update[0] = (int)d;
@@ -212,7 +212,7 @@ public unsafe class ContainerTests {
         Module1.DestroyRuleMap(&rules);
         Assert.Equal("k1", RuleName(rule));
 
-        bm depths;
+        DepthMap depths;
         d = Module1.MapCreateData();
         *(int*)&depths = (int)d;
         update[0] = (int)d;
@@ -225,10 +225,10 @@ public unsafe class ContainerTests {
         }
     }
 
-    static SyntopiaCore.Math.bg Move(Transformation* t, float x, float y, float z) {
-        SyntopiaCore.Math.bg point, moved;
+    static SyntopiaCore.Math.Vector3 Move(Transformation* t, float x, float y, float z) {
+        SyntopiaCore.Math.Vector3 point, moved;
         Module1.ConstructVector3(&point, x, y, z);
-        Module1.TransformVector((SyntopiaCore.Math.ay*)t, &moved, &point);
+        Module1.TransformVector((SyntopiaCore.Math.Matrix4*)t, &moved, &point);
         return moved;
     }
 
@@ -238,12 +238,12 @@ public unsafe class ContainerTests {
         Module1.CreateTranslateX(&tx, 1.5);
         Module1.CreateTranslateY(&ty, -2);
         Module1.CreateTranslateZ(&tz, 3);
-        SyntopiaCore.Math.bg moved = Move(&tz, 1, 1, 1);
+        SyntopiaCore.Math.Vector3 moved = Move(&tz, 1, 1, 1);
         Assert.Equal(new[] { 1f, 1f, 4f }, new[] { ((float*)&moved)[0], ((float*)&moved)[1], ((float*)&moved)[2] });
         Module1.ConstructTransformation(&txy);
-        Module1.MultiplyMatrices((SyntopiaCore.Math.ay*)&tx, (SyntopiaCore.Math.ay*)&txy, (SyntopiaCore.Math.ay*)&ty);
+        Module1.MultiplyMatrices((SyntopiaCore.Math.Matrix4*)&tx, (SyntopiaCore.Math.Matrix4*)&txy, (SyntopiaCore.Math.Matrix4*)&ty);
         Module1.ConstructTransformation(&txyz);
-        Module1.MultiplyMatrices((SyntopiaCore.Math.ay*)&txy, (SyntopiaCore.Math.ay*)&txyz, (SyntopiaCore.Math.ay*)&tz);
+        Module1.MultiplyMatrices((SyntopiaCore.Math.Matrix4*)&txy, (SyntopiaCore.Math.Matrix4*)&txyz, (SyntopiaCore.Math.Matrix4*)&tz);
         moved = Move(&txyz, 1, 1, 1);
         Assert.Equal(new[] { 2.5f, -1f, 4f }, new[] { ((float*)&moved)[0], ((float*)&moved)[1], ((float*)&moved)[2] });
 

@@ -2,52 +2,52 @@ using SyntopiaCore.Math;
 using Xunit;
 
 public unsafe class MathTests {
-    static bg Vector(float x, float y, float z) {
-        bg v;
+    static Vector3 Vector(float x, float y, float z) {
+        Vector3 v;
         Module1.ConstructVector3(&v, x, y, z);
         return v;
     }
 
-    static float At(bg* v, int i) => ((float*)v)[i];
+    static float At(Vector3* v, int i) => ((float*)v)[i];
 
-    static void AssertVector(bg* v, float x, float y, float z) {
+    static void AssertVector(Vector3* v, float x, float y, float z) {
         Assert.Equal(x, At(v, 0), 5);
         Assert.Equal(y, At(v, 1), 5);
         Assert.Equal(z, At(v, 2), 5);
     }
 
-    static ay Identity() {
-        ay m = default;
+    static Matrix4 Identity() {
+        Matrix4 m = default;
         for (int i = 0; i < 16; i += 5) ((float*)&m)[i] = 1f;
         return m;
     }
 
     [Fact]
     public void VectorAndMatrixMathGivesTheWorkedOutResults() {
-        bg a = Vector(3, 5, 1), b = Vector(1, 2, 4), difference;
+        Vector3 a = Vector(3, 5, 1), b = Vector(1, 2, 4), difference;
         Module1.SubtractVectors(&a, &difference, &b);
         AssertVector(&difference, 2, 3, -3);
 
-        bg v = Vector(3, 0, 4), unit;
+        Vector3 v = Vector(3, 0, 4), unit;
         Module1.Normalized(&v, &unit);
         AssertVector(&unit, 0.6f, 0, 0.8f);
-        bg zero = Vector(0, 0, 0), nan;
+        Vector3 zero = Vector(0, 0, 0), nan;
         Module1.Normalized(&zero, &nan);
         Assert.True(float.IsNaN(At(&nan, 0)));
 
-        ay shift = Identity();
+        Matrix4 shift = Identity();
         ((float*)&shift)[12] = 5;
-        bg p = Vector(1, 2, 3), moved;
+        Vector3 p = Vector(1, 2, 3), moved;
         Module1.TransformVector(&shift, &moved, &p);
         AssertVector(&moved, 6, 2, 3);
 
         // Column-major: a scale by 2 on x after the shift doubles the x offset too.
-        ay scale = Identity(), product, same;
+        Matrix4 scale = Identity(), product, same;
         ((float*)&scale)[0] = 2;
         Module1.MultiplyMatrices(&scale, &product, &shift);
         Module1.TransformVector(&product, &moved, &p);
         AssertVector(&moved, 12, 2, 3);
-        ay identity = Identity();
+        Matrix4 identity = Identity();
         Module1.MultiplyMatrices(&identity, &same, &product);
         for (int i = 0; i < 16; i++) Assert.Equal(((float*)&product)[i], ((float*)&same)[i]);
 

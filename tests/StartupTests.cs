@@ -61,11 +61,11 @@ public unsafe class StartupTests {
             Module1._atexit_m_appdomain(&ThrowingExitCallback);
         }
         Module1.__native_dllmain_reason = 1u;
-        g.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         Module1.CreateLanguageSupport(&languageSupport);
         try {
             Module1.LanguageSupportInitialize(&languageSupport);
-        } catch (g.ModuleLoadException e) {
+        } catch (CrtImplementationDetails.ModuleLoadException e) {
             domain.SetData("message", e.Message);
             domain.SetData("inner", e.InnerException?.Message);
             domain.SetData("nested", e.NestedException?.Message);
