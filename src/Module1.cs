@@ -402,27 +402,23 @@ internal partial class Module1 {
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsSafeForManagedCode() {
-        bool retval;
-        retval = __native_dllmain_reason == uint.MaxValue || __native_vcclrit_reason != uint.MaxValue || (__native_dllmain_reason != 1u && __native_dllmain_reason != 0u);
-        return retval;
+        return __native_dllmain_reason == uint.MaxValue || __native_vcclrit_reason != uint.MaxValue || (__native_dllmain_reason != 1u && __native_dllmain_reason != 0u);
     }
     /// <summary>
     /// Takes an unused cookie and always returns 0, the same shape as UninitializeDefaultDomain.
     /// The KeepAlive call only touches a boxed constant.
     /// </summary>
     internal static unsafe int DoNothing(void* cookie) {
-        System.GC.KeepAlive((System.Object)int.MaxValue);
+        System.GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsInitialization() {
-        bool retval;
         // && binds tighter than ||, so the __native_startup_state test qualifies only the
         // HasNativeInitialization()/nativeInitialized pair and not the
         // HasPerProcessInitialization()/perProcessInitialized pair.
-        retval = HasPerProcessInitialization() && !perProcessInitialized || HasNativeInitialization() && !nativeInitialized && (int)__native_startup_state == 0;
-        return retval;
+        return HasPerProcessInitialization() && !perProcessInitialized || HasNativeInitialization() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized;
     }
     /// <summary>
     /// Each Reset method returns a single field to its starting value with a plain store, not an
@@ -568,7 +564,7 @@ internal partial class Module1 {
             if (countIncremented) {
                 Cleanup(a, null);
             }
-            ThrowModuleLoadException(GetHandleTarget(((StringHandle*)a)), ((System.Exception)null));
+            ThrowModuleLoadException(GetHandleTarget(((StringHandle*)a)), null);
         }
     }
     /// <summary>
@@ -588,7 +584,7 @@ internal partial class Module1 {
         // The handle starts with a null target and is kept as a 32-bit integer in the first four
         // bytes of a. ToInt32 throws OverflowException for a value outside the Int32 range.
         System.IntPtr handle;
-        handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(((System.Object)null));
+        handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         (*(((System.Int32*)(a)))) = handle.ToInt32();
         return a;
     }
@@ -617,7 +613,7 @@ internal partial class Module1 {
         System.Runtime.InteropServices.GCHandle handle;
         pointer = new System.IntPtr((*(((System.Int32*)(a)))));
         handle = ((System.Runtime.InteropServices.GCHandle)(pointer));
-        handle.Target = ((System.Object)(t));
+        handle.Target = t;
         return a;
     }
 
@@ -636,7 +632,7 @@ internal partial class Module1 {
     /// Registers FreeModuleLock in the per-domain exit list through _atexit_m_appdomain.
     /// </summary>
     internal static unsafe void RegisterExitCallback() {
-        _atexit_m_appdomain(((delegate*<void>)(&FreeModuleLock)));
+        _atexit_m_appdomain(&FreeModuleLock);
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -658,15 +654,14 @@ internal partial class Module1 {
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static unsafe System.Int32 _initatexit_m() {
-        System.Boolean expected = true;
         System.Int32 retval = 0;
-        if (EnsureModuleInitialized() == expected)
+        if (EnsureModuleInitialized())
         {
             System.IntPtr block;
             // AllocHGlobal throws OutOfMemoryException on failure instead of returning zero, so no
             // null check follows.
             block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            __onexitbegin_m = ((delegate*<void>*)block.ToPointer());
+            __onexitbegin_m = block.ToPointer();
             __onexitend_m = __onexitbegin_m;
             __exit_list_size_m = 32u;
             retval = 1;
@@ -680,12 +675,11 @@ internal partial class Module1 {
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static unsafe System.Int32 _initatexit_app_domain() {
-        System.Boolean expected = true;
-        if (EnsureModuleInitialized() == expected)
+        if (EnsureModuleInitialized())
         {
             System.IntPtr block;
             block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain = ((delegate*<void>*)block.ToPointer());
+            __onexitbegin_app_domain = block.ToPointer();
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
         }
@@ -814,7 +808,7 @@ internal partial class Module1 {
             // The block is freed only when its count reads exactly 0 after the release.
             if (AtomicEquals(((QBasicAtomicInt*)data), 0))
             {
-                qFree(((void*)data));
+                qFree(data);
             }
         }
     }
@@ -863,7 +857,7 @@ internal partial class Module1 {
             // If the copy throws, the raw allocation is released before the exception leaves.
             if (!done)
             {
-                delete((void*)copy);
+                delete(copy);
             }
         }
         (*(((System.Int32*)(node)))) = (System.Int32)stored;
@@ -888,7 +882,7 @@ internal partial class Module1 {
         // The block is freed only if its count is 0; the caller has already dropped its reference.
         if (AtomicEquals(((QBasicAtomicInt*)d), 0))
         {
-            qFree(((void*)d));
+            qFree(d);
         }
     }
 
@@ -922,13 +916,13 @@ internal partial class Module1 {
                 loop = ((StructureSynth.Model.TransformationLoop*)(*(((System.Int32*)(current)))));
                 if (loop != null)
                 {
-                    delete(((void*)loop));
+                    delete(loop);
                 }
             } while (current != begin);
         }
         if (AtomicEquals(((QBasicAtomicInt*)d), 0))
         {
-            qFree(((void*)d));
+            qFree(d);
         }
     }
 
@@ -963,13 +957,13 @@ internal partial class Module1 {
                     // DestroyRuleState(state) must run before delete. Swapping them would hand
                     // freed memory to DestroyRuleState.
                     DestroyRuleState(state);
-                    delete(((void*)state));
+                    delete(state);
                 }
             } while (current != begin);
         }
         if (AtomicEquals(((QBasicAtomicInt*)d), 0))
         {
-            qFree(((void*)d));
+            qFree(d);
         }
     }
 
@@ -984,7 +978,7 @@ internal partial class Module1 {
             data = (QListData.Data*)(*(((System.Int32*)(a))));
             if (AtomicEquals(((QBasicAtomicInt*)data), 0))
             {
-                qFree(((void*)data));
+                qFree(data);
             }
         }
     }
@@ -1003,7 +997,7 @@ internal partial class Module1 {
             // The old block is freed only when this was its last reference and its count reads 0.
             if (!AtomicDeref((QBasicAtomicInt*)oldData) && AtomicEquals(((QBasicAtomicInt*)oldData), 0))
             {
-                qFree(((void*)oldData));
+                qFree(oldData);
             }
         }
     }
@@ -1112,7 +1106,7 @@ internal partial class Module1 {
         }
         if (AtomicEquals(((QBasicAtomicInt*)d), 0))
         {
-            qFree(((void*)d));
+            qFree(d);
         }
     }
 
@@ -1130,9 +1124,9 @@ internal partial class Module1 {
         }
         if ((b & 1u) != 0u)
         {
-            delete(((void*)a));
+            delete(a);
         }
-        return (void*)a;
+        return a;
     }
 
     /// <summary>
@@ -1228,7 +1222,7 @@ internal partial class Module1 {
         } finally {
             if (!done)
             {
-                delete((void*)copy);
+                delete(copy);
             }
         }
         (*(((System.Int32*)(node)))) = (System.Int32)stored;
@@ -1512,7 +1506,7 @@ internal partial class Module1 {
             data = (QListData.Data*)(*(((System.Int32*)(a))));
             if (AtomicEquals(((QBasicAtomicInt*)data), 0))
             {
-                qFree(((void*)data));
+                qFree(data);
             }
         }
     }
@@ -1588,7 +1582,7 @@ internal partial class Module1 {
             ListBegin(((QListData*)a));
             if (!AtomicDeref((QBasicAtomicInt*)oldData) && AtomicEquals(((QBasicAtomicInt*)oldData), 0))
             {
-                qFree(((void*)oldData));
+                qFree(oldData);
             }
         }
     }
@@ -1605,7 +1599,7 @@ internal partial class Module1 {
             ListBegin(((QListData*)a));
             if (!AtomicDeref((QBasicAtomicInt*)oldData) && AtomicEquals(((QBasicAtomicInt*)oldData), 0))
             {
-                qFree(((void*)oldData));
+                qFree(oldData);
             }
         }
     }
@@ -1719,7 +1713,7 @@ internal partial class Module1 {
         } finally {
             if (!done)
             {
-                delete((void*)copy);
+                delete(copy);
             }
         }
         (*(((System.Int32*)(node)))) = (System.Int32)stored;
@@ -1757,7 +1751,7 @@ internal partial class Module1 {
         }
         if (AtomicEquals(((QBasicAtomicInt*)d), 0))
         {
-            qFree(((void*)d));
+            qFree(d);
         }
     }
 
@@ -1769,9 +1763,9 @@ internal partial class Module1 {
         DestroyString(((QString*)a));
         if ((b & 1u) != 0u)
         {
-            delete(((void*)a));
+            delete(a);
         }
-        return (void*)a;
+        return a;
     }
 
     /// <summary>
